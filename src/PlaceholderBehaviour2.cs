@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour; Update is empty.
+/// </summary>
+public class PlaceholderBehaviour2 : MonoBehaviour {
+	
+	// Update is called once per frame
+	public virtual void  Update (){}
+}

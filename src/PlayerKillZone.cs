@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+using UnityScript;
+using UnityScript.Lang;
+using Boo.Lang;
+[Serializable]
+public class PlayerKillZone : MonoBehaviour
+{
+  public SphereCollider sphereCollider;
+  public Collider[] playerCollider;
+  public bool Cankill_Player;
+  public float timer;
+  
+  public virtual void Start()
+  {
+    sphereCollider = (SphereCollider) ((Component) this).gameObject.GetComponent(typeof(SphereCollider));
+    timer = Time.timeSinceLevelLoad;
+    return;
+  }
+  
+  public virtual void Update()
+  {
+    // Arms once over a second has passed since Start, and is never cleared afterwards.
+    if (!(Time.timeSinceLevelLoad <= (timer + 1)))
+    {
+      Cankill_Player = true;
+    }
+    // Uses the radius unscaled and centred on the transform, ignoring the collider's center
+    // offset.
+    playerCollider = (Collider[]) Physics.OverlapSphere(((Component) this).transform.position, sphereCollider.radius);
+    int index = 0;
+    Collider[] colliders = playerCollider;
+    int length = colliders.Length;
+    for (; (index < length); index++)
+    {
+      if (((Component) colliders[index]).gameObject.tag == "Player" && Cankill_Player)
+      {
+        ((Component) colliders[index]).gameObject.SendMessage("Destroy");
+      }
+    }
+    return;
+  }
+}

@@ -1,0 +1,33 @@
+[System.Serializable]
+public class Soundonoff : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.AudioListener Adiolistner;
+	// Use this for initialization
+	public virtual void Start()
+	{
+		bool muteFlag = true;
+		Adiolistner = (UnityEngine.AudioListener)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.AudioListener));
+		// A true setting means muted: volume 0 silences every listener globally, since
+		// AudioListener.volume is static.
+		if (MNGRGUI.soundonoff == muteFlag)
+			UnityEngine.AudioListener.volume = 0;
+		else
+			UnityEngine.AudioListener.volume = 1f;
+	}
+
+	// Update is called once per frame
+	public virtual void Update()
+	{
+		bool muteFlag = true;
+		// Re-read each frame so a change to the shared setting takes effect without restarting the
+		// scene.
+		if (MNGRGUI.soundonoff == muteFlag)
+			UnityEngine.AudioListener.volume = 0;
+		else
+			UnityEngine.AudioListener.volume = 1f;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

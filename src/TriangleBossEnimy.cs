@@ -1,0 +1,96 @@
+using UnityEngine;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class TriangleBossEnimy : MonoBehaviour
+{
+	public  float moveSpeed;
+	Vector3 POSITION = new Vector3(-4.2f, 0,2.1f);
+	public  Transform pref;
+	
+	public GameObject target;
+	Array Vehicles;
+	public  steeringvehicle Vehicle;
+	
+	Vector3 _targetPosition;
+	
+	
+	public virtual void Start()
+	{
+		Vehicles = new Array();
+		target = GameObject.FindWithTag("Player");
+	}
+	
+	public virtual void Update()
+	{
+		if (gamemanager.CurrentState == 2)
+		{
+			
+			//find Gameobject by tag
+			target = GameObject.FindWithTag("Player");
+			
+			//we want the _target position to equal the position of the Gameobject we are targeting (which is the PlayerShip)
+			if (target)
+			{
+				_targetPosition = target.transform.position;
+			}
+			
+			
+			var currentVehicle = Vehicle;
+			if (currentVehicle != null)
+			{
+				
+				if (currentVehicle.thisObj == null)
+				{
+					Vehicle = null;
+				}
+				else
+				{
+					// Turning is skipped within 0.2 units so LookRotation never gets a near-zero
+					// direction.
+					if (Vector3.Distance(_targetPosition, currentVehicle.thisObj.position) >= 0.2f)
+					{
+						Vector3 relativePos = _targetPosition - currentVehicle.thisObj.position;
+						// The interpolation factor grows with the time since start, so once it
+						// passes 1 the rotation snaps instead of easing.
+						currentVehicle.thisObj.rotation = Quaternion.Slerp(currentVehicle.thisObj.rotation, Quaternion.LookRotation(relativePos.normalized), Time.time * 1.2f);
+					}
+					
+					currentVehicle.seek(_targetPosition);//the vehicle will continue towards the targeted position
+					currentVehicle.Move();
+				}
+			}
+		}
+		else if (gamemanager.CurrentState == 0 || gamemanager.CurrentState == 3)
+		{
+			
+			//get currentVehicle					
+			var currentVehicle1 = Vehicle;
+			if (currentVehicle1 != null)
+			{
+				if (currentVehicle1.thisObj == null)
+				{
+					Vehicle = null;
+				}
+				else
+				{
+					currentVehicle1.thisObj.eulerAngles = currentVehicle1._rotation;
+					currentVehicle1.wander();
+					currentVehicle1.Move();
+				}
+			}
+		}
+	}
+	
+	public virtual void create ()
+	{
+		
+		steeringvehicle v = new steeringvehicle(pref);
+		
+		v._position = POSITION;
+		
+		v._maxspeed = moveSpeed;
+		Vehicle = v;
+	}
+	
+}

@@ -1,0 +1,37 @@
+using System;
+
+[Serializable]
+public class bossexplottion : UnityEngine.MonoBehaviour
+{
+	public int radius;
+
+	public float speed;
+
+	public float Alpha;
+
+	public virtual void Start()
+	{
+		((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale + new UnityEngine.Vector3((float)0, (float)0, (float)0);
+	}
+
+	/// <summary>
+	/// Grows by speed per second until x reaches radius, fading alpha by Alpha per second, then
+	/// removes itself.
+	/// </summary>
+	public virtual void Update()
+	{
+		// The material colour needs a shader with alpha for the fade to show.
+		if (!(((UnityEngine.Component)this).transform.localScale.x >= this.radius))
+		{
+			((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale + new UnityEngine.Vector3(this.speed * UnityEngine.Time.deltaTime, this.speed * UnityEngine.Time.deltaTime, this.speed * UnityEngine.Time.deltaTime);
+			float alpha = ((UnityEngine.Component)this).renderer.material.color.a - this.Alpha * UnityEngine.Time.deltaTime;
+			UnityEngine.Color color = ((UnityEngine.Component)this).renderer.material.color;
+			color.a = alpha;
+			((UnityEngine.Component)this).renderer.material.color = color;
+		}
+		else
+		{
+			UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject);
+		}
+	}
+}

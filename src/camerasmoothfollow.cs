@@ -1,0 +1,37 @@
+using UnityEngine;
+
+[System.Serializable]
+public class camerasmoothfollow : MonoBehaviour
+{
+    public float smoothTime = 0.3f;
+  
+        private Transform thisTransform;
+        private Vector3 velocity;
+        private GameObject target;
+        private Vector3 _targetPosition;
+
+
+        public virtual void Start()
+        {
+            thisTransform = transform;
+        }
+
+        public virtual void Update()
+        {
+            // Searched by tag each frame; with no "Player" object the camera stays where it is.
+            target = GameObject.FindWithTag("Player");
+        	if (target != null) {
+                Vector3 position = transform.position;
+                // Height is kept; a player at (10,0,5) puts the camera at (6,y,7).
+                position.x = target.transform.position.x -4;
+                transform.position = position;
+                position = transform.position;
+                position.z = target.transform.position.z + 2;
+                transform.position = position;
+            }
+       	}
+
+        public virtual void Main()
+        {
+        }
+}
