@@ -74,7 +74,7 @@ public class SquareBossEnimy : MonoBehaviour
 				else
 				{
 					
-					// During wander, the facing is taken from the yaw computed in Up.
+					// During wander, the facing is taken from the yaw computed in Move.
 					currentVehicle1.thisObj.eulerAngles = currentVehicle1._rotation;
 					
 					currentVehicle1.wander();

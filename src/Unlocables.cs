@@ -208,13 +208,13 @@ public class Unlocables : MonoBehaviour
 
    public void OnGUI()
    {
-   		if(MgrUI.cScr == 10)
+   		if(MNGRGUI.CurrentScreen == 10)
    		{
    			GUI.Label (new Rect(400, 30,400, 20), "YOU CURRENTLY HAVE :" + Coins + "  COINS");
    			GUI.Label (new Rect(400, 50,400, 20), " result = " + purhaseresult);
    			if (GUI.Button(new Rect(600 ,10 , 254, 82),"back "))
 			{
-			MgrUI.cScr = 0;
+			MNGRGUI.CurrentScreen = 0;
 			}
    		windowRect = new Rect(windowMargin.x, windowMargin.y, Screen.width - (2*windowMargin.x), Screen.height - (2*windowMargin.y));
    		DoWindow (0);

@@ -81,10 +81,10 @@ public class playerRespawn : MonoBehaviour {
 		cankillplayer = false;
 		
 		// Lives are only taken while playing and never drop below zero.
-		if(gamemanager.CurrentState == gamemanager.Gamestates.Playing  && gamemanager.Playerlife >0 ){		
+		if(gamemanager.CurrentState == (int)GameState.RUNNING  && gamemanager.Playerlife >0 ){		
 			gamemanager.Playerlife -=1;
 		}
-		gamemanager.CurrentState = gamemanager.Gamestates.Menu;
+		gamemanager.CurrentState = (int)GameState.PLAYERDIED;
 		
 		gamemanager.PlayerLastPlace = transform.position;
 		

@@ -55,7 +55,7 @@ public class specialsteeringvehicle :specialvehicle {
 		}
 	
 	
-	public override void  Up (){
+	public override void  Move (){
 		
 		// Velocity is first overwritten by the force clamped to 0.01, and the force divided by
 		// mass is then added to it. With mass 10 a force of 50 adds 5, so the previous velocity is
@@ -65,9 +65,9 @@ public class specialsteeringvehicle :specialvehicle {
 		_velocity  += _steeringForce;
 		_steeringForce = new Vector3();
 		
-		// Runs last because base.Up clamps the velocity, moves the vehicle and applies the edge
+		// Runs last because base.Move clamps the velocity, moves the vehicle and applies the edge
 		// behaviour.
-		base.Up();
+		base.Move();
 		
 		}
 	
@@ -80,7 +80,7 @@ public class specialsteeringvehicle :specialvehicle {
 		
 		//insure directional vector is set to length 1(like a unit circle of radius 1, desired velocity has maximum speed)
 		targetDirection.Normalize();
-		// The 50 multiplier makes the desired speed far larger than _maxspeed; base.Up later
+		// The 50 multiplier makes the desired speed far larger than _maxspeed; base.Move later
 		// clamps and normalises it.
 		targetDirection =targetDirection * _maxspeed *50;
 		

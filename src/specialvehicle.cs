@@ -38,7 +38,7 @@ public class specialvehicle {
 		
 		
 		
-		// Spawned at (-4,0,4) and only moved to _position on the first Up; callers set _position
+		// Spawned at (-4,0,4) and only moved to _position on the first Move; callers set _position
 		// after construction.
 		clone = (Transform)Object.Instantiate(pre, new Vector3(-4, 0,4), Quaternion.identity);
 		thisObj = clone;
@@ -46,7 +46,7 @@ public class specialvehicle {
 		wanderTimer = Time.timeSinceLevelLoad;
 		}
 	 
-	public virtual  void Up()
+	public virtual  void Move()
 		{
 		
 		//limits turning
@@ -97,7 +97,7 @@ var POSITION = thisObj.position;
 POSITION.z= offset;
 thisObj.position = POSITION;
 		
-		// Only _velocity is reflected, not _position, so the next Up moves from the unclamped
+		// Only _velocity is reflected, not _position, so the next Move moves from the unclamped
 		// _position.
 		_velocity.z =_velocity.z * -1;
 	}

@@ -112,7 +112,7 @@ public class starship : MonoBehaviour
 		// Space spawns one enemy regardless of game state, but ships only move while RUNNING.
 		if((Input.GetKeyDown( "space" )))
 			create(1);
-		if (gamemanager.CurrentState == GameState.RUNNING)
+		if (gamemanager.CurrentState == (int)GameState.RUNNING)
 		{
 			GameObject[] Bullets ;
 			

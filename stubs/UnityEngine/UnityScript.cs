@@ -1,0 +1,41 @@
+// Stand-in for two runtime libraries of the engine's script languages, which are not served on
+// NuGet: UnityScript's dynamic Array with its length helper, and Boo's string addition.
+using System;
+using System.Collections;
+
+namespace UnityScript.Lang
+{
+	/// <summary>A growable list of any values.</summary>
+	public class Array : IEnumerable
+	{
+		readonly ArrayList items;
+		public Array() { items = new ArrayList(); }
+		public Array(params object[] values) { items = new ArrayList(values); }
+		public Array(Array other) { items = new ArrayList(other.items); }
+		public int length { get { return items.Count; } }
+		public object this[int index] { get { return items[index]; } set { items[index] = value; } }
+		public int Push(object value) { items.Add(value); return items.Count; }
+		public void RemoveAt(int index) { items.RemoveAt(index); }
+		public System.Array ToBuiltin(Type type)
+		{
+			var result = System.Array.CreateInstance(type, items.Count);
+			for (int i = 0; i < items.Count; i++) result.SetValue(Convert.ChangeType(items[i], type), i);
+			return result;
+		}
+		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+	}
+
+	public static class Extensions
+	{
+		public static int get_length(System.Array array) { return array.Length; }
+	}
+}
+
+namespace Boo.Lang.Runtime
+{
+	public static class RuntimeServices
+	{
+		/// <summary>Boo's + where one side is a string: the two joined as text.</summary>
+		public static object op_Addition(object a, object b) { return string.Concat(a, b); }
+	}
+}
