@@ -12,9 +12,10 @@ public class Host : IDisposable
 	public readonly HighScoreServer Server;
 	public bool Quit { get { return Engine.QuitRequested; } }
 
-	public Host(int port, int width, int height, string prefsFile)
+	public Host(int port, int width, int height, string prefsFile) : this(new HighScoreServer(port), width, height, prefsFile) { }
+	public Host(HighScoreServer server, int width, int height, string prefsFile)
 	{
-		Server = new HighScoreServer(port);
+		Server = server;
 		HScontroller.ServerUrl = Server.Url;
 		Screen.width = width;
 		Screen.height = height;

@@ -41,6 +41,7 @@ namespace UnityEngine
 			destroyAt.Clear();
 			detached.Clear();
 			LoadedLevel = index;
+			QuitRequested = false;
 			Time.timeSinceLevelLoad = 0;
 			Building = true;
 			try { levels[index](); }
