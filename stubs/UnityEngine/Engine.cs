@@ -141,7 +141,7 @@ namespace UnityEngine
 		internal static bool Call(Component target, string name, object value)
 		{
 			var type = target.GetType();
-			string key = type.FullName + "." + name;
+			string key = type.FullName + "." + name + (value == null ? "" : "(1)");
 			MethodInfo m;
 			if (!methods.TryGetValue(key, out m))
 			{
@@ -175,8 +175,9 @@ namespace UnityEngine
 		internal static Type FindType(string name)
 		{
 			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
-				foreach (var t in asm.GetTypes())
-					if (t.Name == name && typeof(Component).IsAssignableFrom(t)) return t;
+				if (!asm.IsDynamic)
+					foreach (var t in asm.GetExportedTypes())
+						if (t.Name == name && typeof(Component).IsAssignableFrom(t)) return t;
 			throw new ArgumentException("No component class " + name);
 		}
 	}

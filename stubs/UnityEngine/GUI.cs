@@ -120,11 +120,12 @@ namespace UnityEngine
 			origin = origins.Pop();
 			return r;
 		}
-		/// <summary>The host gives clicks, not drags, so a window stays where it is.</summary>
-		public static void DragWindow() { }
-		public static void DragWindow(Rect area) { }
-		/// <summary>Windows are listed in the order they are drawn; none is raised or lowered.</summary>
-		public static void BringWindowToBack(int id) { }
+		/// <summary>The host gives clicks, not drags, so a window stays where it is: the drag
+		/// area is only recorded.</summary>
+		public static void DragWindow() { DragWindow(new Rect(0, 0, 10000, 10000)); }
+		public static void DragWindow(Rect area) { Record("DragWindow", area, "", null); }
+		/// <summary>Windows are listed in the order they are drawn; the request is recorded.</summary>
+		public static void BringWindowToBack(int id) { Record("BringWindowToBack", new Rect(), "", id.ToString()); }
 
 		public static Vector2 BeginScrollView(Rect position, Vector2 scroll, Rect view, bool alwaysHorizontal, bool alwaysVertical)
 		{
