@@ -144,7 +144,7 @@ public class starship : MonoBehaviour
 							{
 								Ship.thisObj.eulerAngles = Ship._rotation;
 								print( Bullets[_k].rigidbody.velocity);
-								Vector3 futureBulletPosition = new Vector3( (Bullets[_k].transform.position.x+3*Bullets[_k].rigidbody.velocity.z), 0,  (Bullets[_k].transform.position.x+3*Bullets[_k].rigidbody.velocity.z));
+								Vector3 futureBulletPosition = new Vector3( (Bullets[_k].transform.position.x+3*Bullets[_k].rigidbody.velocity.x), 0,  (Bullets[_k].transform.position.z+3*Bullets[_k].rigidbody.velocity.z));
 								Ship._edgeBehaviour = vehicle.BOUNCE ;
 								Ship.flee(futureBulletPosition);
 								Ship.Move();
