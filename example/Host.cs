@@ -47,6 +47,7 @@ public class Host : IDisposable
 			case "click": GUI.Click(float.Parse(a[0]), float.Parse(a[1])); Frames(2); return "";
 			case "type": GUI.Type(rest); Frames(1); return "";
 			case "drag": Drag(float.Parse(a[0]), float.Parse(a[1]), float.Parse(a[2])); return "";
+			case "tap": Tap(float.Parse(a[0]), float.Parse(a[1])); return "";
 			case "screen": return string.Join("", GUI.LastFrame.Select(i => i + "\n"));
 			case "state": return State();
 			case "quit": Engine.Quit(); return "bye\n";
@@ -64,6 +65,21 @@ public class Host : IDisposable
 		Input.QueueTouches(new[] { new Touch { position = at + new Vector2(0, dy), deltaPosition = new Vector2(0, dy / 5), phase = TouchPhase.Ended, deltaTime = FrameTime } });
 		Frames(7);
 	}
+
+	/// <summary>A finger down at X Y for a frame and lifted; a tap soon after the last one in the
+	/// same place counts as its second, as a touch screen counts them.</summary>
+	void Tap(float x, float y)
+	{
+		var at = new Vector2(x, Screen.height - y);
+		tapCount = Time.frameCount - lastTapFrame <= 18 && (at - lastTap).magnitude < 20 ? tapCount + 1 : 1;
+		Input.QueueTouches(new[] { new Touch { position = at, phase = TouchPhase.Began, tapCount = tapCount, deltaTime = FrameTime } });
+		Input.QueueTouches(new[] { new Touch { position = at, phase = TouchPhase.Ended, tapCount = tapCount, deltaTime = FrameTime } });
+		Frames(2);
+		lastTap = at;
+		lastTapFrame = Time.frameCount;
+	}
+	Vector2 lastTap;
+	int lastTapFrame = -100, tapCount;
 
 	string State()
 	{

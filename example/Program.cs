@@ -18,7 +18,7 @@ public static class Program
 		string[] size = screen.Split('x');
 		using (var host = new Host(port, int.Parse(size[0]), int.Parse(size[1]), prefs))
 		{
-			Console.WriteLine("high-score server at " + host.Server.Url + "; commands: frames N, hold KEY N, press KEY, click X Y, type TEXT, drag X Y DY, screen, state, quit");
+			Console.WriteLine("high-score server at " + host.Server.Url + "; commands: frames N, hold KEY N, press KEY, click X Y, type TEXT, drag X Y DY, tap X Y, screen, state, quit");
 			string line;
 			while (!host.Quit && (line = Console.ReadLine()) != null)
 			{
