@@ -15,6 +15,8 @@ public sealed class Game : IDisposable
 	readonly string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
 
 	static Dictionary<FieldInfo, object> statics;
+	/// <summary>The screen of the next game; each game puts it back to 1024x600 when it ends.</summary>
+	public static int Width = 1024, Height = 600;
 
 	/// <summary>A new game with these saved settings (name, coins…), the menu on screen, and
 	/// these players already on the high-score server.</summary>
@@ -26,9 +28,20 @@ public sealed class Game : IDisposable
 		UnityEngine.Random.InitState(1);
 		var server = new HighScoreServer(0);
 		foreach (var p in players) Assert.Null(new WWW(server.Url + "/postscore?name=" + p.name + "&score=" + p.score).error);
-		Host = new Host(server, 1024, 600, prefs);
+		Host = new Host(server, Width, Height, prefs);
 	}
 	public Game(params (string key, object value)[] saved) : this(saved, new (string, int)[0]) { }
+
+	/// <summary>A game in the arena: the player, named Pilot unless saved says otherwise, pressed Play.</summary>
+	public static Game Arena(params (string key, object value)[] saved)
+	{
+		var g = new Game(saved.Any(p => p.key == "PLNM") ? saved : saved.Append(("PLNM", (object)"Pilot")).ToArray());
+		g.Click("playButton");
+		Assert.Equal(1, Application.loadedLevel);
+		return g;
+	}
+	public static GameObject Player { get { return GameObject.FindWithTag("Player"); } }
+	public static int Count(string tag) { return GameObject.FindGameObjectsWithTag(tag).Length; }
 
 	/// <summary>Each game starts with the game's statics as a new process has them.</summary>
 	static void FreshStatics()
@@ -64,6 +77,7 @@ public sealed class Game : IDisposable
 	public void Dispose()
 	{
 		Host.Dispose();
+		Width = 1024; Height = 600;
 		File.Delete(prefs);
 	}
 }
