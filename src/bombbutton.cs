@@ -15,7 +15,7 @@ public class bombbutton : UnityEngine.MonoBehaviour
     {
         // Space fires only when more than half a second has passed since the last bomb, a bomb
         // remains and newbomb is Idle.
-        if (Input.GetKeyDown("space") && !(Time.time <= this.lastBombTime + 0.5f) && gamemanager.Playerbomb > 0 && currentstate.touchState == TouchState.Idle)
+        if (Input.GetKeyDown("space") && !(Time.timeSinceLevelLoad <= this.lastBombTime + 0.5f) && gamemanager.Playerbomb > 0 && currentstate.touchState == TouchState.Idle)
         {
             Instantiate(bombsound, transform.position, transform.rotation);
             StartCoroutine(placebomb());
