@@ -228,4 +228,180 @@ public class ArenaTests
 			Assert.Empty(Engine.Errors);
 		}
 	}
+
+	static blackholelife NewHole(Game g)
+	{
+		Find<blackholeenemy>("specialEnemycreator").create(1);
+		g.Run("frames 2");
+		return GameObject.FindWithTag("spvehicle").GetComponent<blackholelife>();
+	}
+
+	[Fact]
+	public void G9_a_black_hole_eats_shakes_when_full_and_bursts_into_20_red_orbs()
+	{
+		using (var g = Game.Arena(("PPG", 1)))
+		{
+			g.Run("frames 200");
+			var hole = NewHole(g);
+			Find<squareEnimy>("1_square_enimy").create(hole.transform.position);
+			g.Run("frames 2");
+			Assert.Equal(23, hole.Totallife);
+			Assert.Equal(25, hole.suckingScore);
+			Assert.NotEmpty(Object.FindObjectsOfType(typeof(blackholeeffects)));
+			hole.Totallife = 46;
+			g.Run("frames 1");
+			Assert.NotEqual(hole.transform.position.x, hole.blackholeshake.transform.position.x);
+			hole.Totallife = 50;
+			g.Run("frames 2");
+			Assert.True(hole == null, "burst");
+			Assert.Equal(20, GameObject.FindGameObjectsWithTag("Enimy").Count(e => e.name == "Redorbs(Clone)"));
+			Assert.Empty(Engine.Errors);
+		}
+	}
+
+	[Fact]
+	public void G9_bullets_and_bombs_kill_a_black_hole_and_it_swallows_the_ship()
+	{
+		using (var g = Game.Arena(("PPG", 1)))
+		{
+			g.Run("frames 200");
+			var hole = NewHole(g);
+			hole.Totallife = 1;
+			for (int i = 0; i < 10 && hole != null; i++)
+			{
+				Game.Player.transform.position = hole.transform.position + new Vector3(hole.transform.position.x > 0 ? -1.5f : 1.5f, 0, 0);
+				g.Run(hole.transform.position.x > 0 ? "hold right 10" : "hold left 10");
+			}
+			Assert.True(hole == null, "shot down");
+			Assert.Equal(1000, gamemanager.playerScore);
+			hole = NewHole(g);
+			g.Run("press space", "frames 40", "press space", "frames 40");
+			Assert.True(hole == null, "two bombs");
+			Assert.Equal(1000, gamemanager.playerScore);
+			hole = NewHole(g);
+			g.Run("frames 130");
+			Game.Player.transform.position = hole.transform.position + new Vector3(0.5f, 0, 0);
+			g.Run("frames 2");
+			Assert.Equal(2, gamemanager.Playerlife);
+			Assert.NotEmpty(Object.FindObjectsOfType(typeof(playerblackhole)));
+			Assert.Empty(Engine.Errors);
+		}
+	}
+
+	[Fact]
+	public void G10_pause_stops_time_and_hides_the_joystick_then_resume_restart_and_quit()
+	{
+		using (var g = Game.Arena(("PPG", 1)))
+		{
+			g.Run("frames 30");
+			g.Click("Pausebutton");
+			Assert.Equal((4, 0f), (gamemanager.CurrentState, Time.timeScale));
+			Assert.Equal(0, Game.Count("Joystick"));
+			float t = Time.timeSinceLevelLoad;
+			g.Run("frames 30");
+			Assert.Equal(t, Time.timeSinceLevelLoad);
+			g.Click("resume");
+			Assert.Equal((2, 1f), (gamemanager.CurrentState, Time.timeScale));
+			Assert.Equal(3, Game.Count("Joystick"));
+			g.Click("Pausebutton");
+			g.Click("restart");
+			Assert.Equal(1, Application.loadedLevel);
+			Assert.True(Time.timeSinceLevelLoad < 0.1f, "a new game");
+			Assert.Equal(2, gamemanager.CurrentState);
+			g.Click("Pausebutton");
+			g.Click("Quitlevel");
+			Assert.Equal(0, Application.loadedLevel);
+			Assert.Equal(1, MNGRGUI.CurrentScreen);
+			Assert.Empty(Engine.Errors);
+		}
+	}
+
+	/// <summary>A game whose last life is lost with 250000 points, its rewards taken first.</summary>
+	static Game LastLife()
+	{
+		var g = Game.Arena(("PPG", 4), ("PHSR", 100), ("Player coins", 7));
+		g.Run("frames 200");
+		gamemanager.playerScore = 250000;
+		g.Run("frames 5");
+		gamemanager.Playerlife = 1;
+		Touch(GameObject.FindWithTag("Enimy"));
+		g.Run("frames 40");
+		return g;
+	}
+
+	[Fact]
+	public void G11_game_over_pays_coins_counts_the_game_saves_and_posts_the_score_and_offers_its_buttons()
+	{
+		using (var g = LastLife())
+		{
+			Assert.Equal(3, gamemanager.CurrentState);
+			Assert.Equal((9, 9), (UNLCKMNGR.Coins, PlayerPrefs.GetInt("Player coins")));
+			Assert.Equal(5, PlayerPrefs.GetInt("PPG"));
+			Assert.Equal(250000, PlayerPrefs.GetInt("PHSR"));
+			Assert.Equal("Pilot\t250000\t0\n", Scores(g));
+			Assert.Equal(0, Game.Count("Joystick"));
+			g.Run("frames 60");
+			Assert.Equal(5, PlayerPrefs.GetInt("PPG"));
+			g.Click("FBbutton");
+			g.Click("TWbutton");
+			var social = Find<SocialStandin>("SocialStandin");
+			Assert.Equal((2, "twitter: 250000"), (social.count, social.lastPost));
+			g.Click("Weaponstab");
+			Assert.Equal((0, 2, 2), (Application.loadedLevel, MNGRGUI.CurrentScreen, UNLCKMNGR.CurrentScreen));
+			Assert.NotNull(g.Find("Texture", "ZZZ_shopingweapon_baseplate"));
+			Assert.Empty(Engine.Errors);
+		}
+		using (var g = LastLife())
+		{
+			g.Click("Respawn");
+			Assert.Equal((1, 2, 3), (Application.loadedLevel, gamemanager.CurrentState, gamemanager.Playerlife));
+		}
+		using (var g = LastLife())
+		{
+			g.Click("Menuscreen");
+			Assert.Equal((0, 1), (Application.loadedLevel, MNGRGUI.CurrentScreen));
+		}
+	}
+
+	[Fact]
+	public void G12_the_hud_draws_score_lives_bombs_and_high_score_in_digits_per_layout()
+	{
+		using (var g = Game.Arena(("PPG", 1), ("PHSR", 42)))
+		{
+			gamemanager.playerScore = 1234;
+			g.Run("frames 1");
+			Assert.Equal(new[] { "scoredigit1", "scoredigit2", "scoredigit3", "scoredigit4" }, Drawn(g, "scoredigit"));
+			Assert.Equal(new[] { "lifedigit3", "lifedigit3" }, Drawn(g, "lifedigit"));
+			Assert.Equal(new[] { "hsdigit4", "hsdigit2" }, Drawn(g, "hsdigit"));
+			Assert.Equal(90, g.Find("Button", "Pausebutton").Rect.width);
+		}
+		Game.Width = 800; Game.Height = 480;
+		using (var g = Game.Arena(("PPG", 1)))
+		{
+			g.Run("frames 1");
+			var pause = g.Find("Button", "Pausebutton").Rect;
+			Assert.Equal((40f, 52.8, 75f), (pause.x, System.Math.Round(pause.y, 1), pause.width));
+			Assert.Equal(new[] { "lifedigit3", "lifedigit3" }, Drawn(g, "lifedigit"));
+		}
+	}
+
+	[Fact]
+	public void G13_quitting_mid_game_saves_and_posts_a_new_high_score_and_the_menu_saves_the_ship()
+	{
+		using (var g = Game.Arena(("PPG", 1), ("PHSR", 100)))
+		{
+			gamemanager.playerScore = 5000;
+			g.Run("quit");
+			Assert.Equal(5000, PlayerPrefs.GetInt("PHSR"));
+			Assert.Equal("Pilot\t5000\t0\n", Scores(g));
+		}
+		using (var g = new Game(("PLNM", "Pilot"), ("Player coins", 100)))
+		{
+			g.Click("shopbutton");
+			g.Click("Hidebutton", 1);
+			g.Click("unlockNormalstyle", 0);
+			g.Run("quit");
+			Assert.Equal("Furball", PlayerPrefs.GetString("lstactship"));
+		}
+	}
 }
