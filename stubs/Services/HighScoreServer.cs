@@ -76,28 +76,20 @@ public sealed class HighScoreServer : IDisposable
 
 	private void Answer(HttpListenerContext context)
 	{
-		string raw = context.Request.RawUrl;
-		string path = raw;
-		string query = string.Empty;
-		int q = raw.IndexOf('?');
-		if (q >= 0)
-		{
-			path = raw.Substring(0, q);
-			query = raw.Substring(q + 1);
-		}
-		Dictionary<string, string> args = ParseQuery(query);
+		string path = context.Request.Url.AbsolutePath;
+		System.Collections.Specialized.NameValueCollection args = context.Request.QueryString;
 		int status = 200;
 		string text;
 		lock (players)
 		{
 			if (path == "/login")
-				text = Login(Arg(args, "name"));
+				text = Login(args["name"]);
 			else if (path == "/scores")
 				text = Scores();
 			else if (path == "/postscore")
-				text = PostScore(Arg(args, "name"), Arg(args, "score"));
+				text = PostScore(args["name"], args["score"]);
 			else if (path == "/postach")
-				text = PostAch(Arg(args, "name"), Arg(args, "ach"));
+				text = PostAch(args["name"], args["ach"]);
 			else
 			{
 				status = 404;
@@ -110,27 +102,6 @@ public sealed class HighScoreServer : IDisposable
 		context.Response.ContentLength64 = body.Length;
 		context.Response.OutputStream.Write(body, 0, body.Length);
 		context.Response.OutputStream.Close();
-	}
-
-	private static Dictionary<string, string> ParseQuery(string query)
-	{
-		Dictionary<string, string> args = new Dictionary<string, string>();
-		foreach (string pair in query.Split('&'))
-		{
-			if (pair.Length == 0)
-				continue;
-			int eq = pair.IndexOf('=');
-			string key = eq >= 0 ? pair.Substring(0, eq) : pair;
-			string value = eq >= 0 ? pair.Substring(eq + 1) : string.Empty;
-			args[WebUtility.UrlDecode(key)] = WebUtility.UrlDecode(value);
-		}
-		return args;
-	}
-
-	private static string Arg(Dictionary<string, string> args, string key)
-	{
-		string value;
-		return args.TryGetValue(key, out value) ? value : null;
 	}
 
 	// a name must show something and must not break the tab/line list
