@@ -84,7 +84,6 @@ namespace UnityEngine
 
 		public static bool Button(Rect r, string text) { return Button(r, text, null); }
 		public static bool Button(Rect r, string text, GUIStyle style) { return Clicked(Record("Button", r, NameOf(style), text)); }
-		public static bool Button(Rect r, Texture image, GUIStyle style) { return Clicked(Record("Button", r, NameOf(style) + ":" + NameOf(image), null)); }
 
 		public static bool Toggle(Rect r, bool value, string text, GUIStyle style)
 		{

@@ -71,7 +71,6 @@ namespace UnityEngine
 		}
 
 		public static bool GetKey(KeyCode key) { return held.Contains(key); }
-		public static bool GetKey(string name) { return GetKey(KeyOf(name)); }
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
 		public static bool GetKeyDown(string name) { return GetKeyDown(KeyOf(name)); }
 

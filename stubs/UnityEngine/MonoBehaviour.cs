@@ -72,7 +72,6 @@ namespace UnityEngine
 			return c;
 		}
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-		public void StopAllCoroutines() { coroutines.Clear(); }
 
 		public void Invoke(string methodName, float time)
 		{
@@ -83,7 +82,6 @@ namespace UnityEngine
 			invokes.Add(new Invocation { method = methodName, at = Time.time + time, repeat = repeatRate });
 		}
 		public bool IsInvoking(string methodName) { return invokes.Exists(i => i.method == methodName); }
-		public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.method == methodName); }
 
 		/// <summary>Runs the invokes that are due and steps the coroutines, once a frame.</summary>
 		internal void Tick()

@@ -61,7 +61,6 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 		public bool isKinematic;
-		public bool useGravity;
 	}
 
 	public class Collision

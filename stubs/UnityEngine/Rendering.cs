@@ -60,7 +60,6 @@ namespace UnityEngine
 		public float volume = 1;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = clip != null; }
-		public void Stop() { isPlaying = false; }
 	}
 
 	public class AudioListener : Behaviour

@@ -40,9 +40,8 @@ namespace UnityEngine
 
 	public static class Debug
 	{
-		public static readonly List<string> Lines = new List<string>();
-		public static void Log(object message) { Lines.Add("" + message); Console.Error.WriteLine(message); }
-		public static void LogError(object message) { Lines.Add("error: " + message); Console.Error.WriteLine("error: " + message); }
+		public static void Log(object message) { Console.Error.WriteLine(message); }
+		public static void LogError(object message) { Console.Error.WriteLine("error: " + message); }
 	}
 
 	/// <summary>Saved settings, written to a file on each change and read back at start.</summary>

@@ -33,7 +33,6 @@ namespace UnityEngine
 		internal void CopyLocal(Transform t) { localPos = t.localPos; localRot = t.localRot; localScale = t.localScale; }
 
 		public Transform root { get { Transform t = this; while ((object)t.parentT != null) t = t.parentT; return t; } }
-		public int childCount { get { return children.Count; } }
 		internal List<Transform> Children() { return new List<Transform>(children); }
 		public IEnumerator GetEnumerator() { return Children().GetEnumerator(); }
 		internal IEnumerable<GameObject> Hierarchy()
@@ -73,7 +72,6 @@ namespace UnityEngine
 			set { localRot = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value; }
 		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRot = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
@@ -85,16 +83,12 @@ namespace UnityEngine
 			return new Vector3(s.x == 0 ? 0 : l.x / s.x, s.y == 0 ? 0 : l.y / s.y, s.z == 0 ? 0 : l.z / s.z);
 		}
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 TransformDirection(float x, float y, float z) { return rotation * new Vector3(x, y, z); }
 
 		public void Translate(Vector3 t) { Translate(t, Space.Self); }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-		public void Translate(float x, float y, float z, Space space) { Translate(new Vector3(x, y, z), space); }
 		public void Translate(Vector3 t, Space space) { position += space == Space.Self ? rotation * t : t; }
 
-		public void Rotate(Vector3 euler) { Rotate(euler.x, euler.y, euler.z, Space.Self); }
 		public void Rotate(float x, float y, float z) { Rotate(x, y, z, Space.Self); }
-		public void Rotate(Vector3 euler, Space space) { Rotate(euler.x, euler.y, euler.z, space); }
 		public void Rotate(float x, float y, float z, Space space)
 		{
 			Quaternion q = Quaternion.Euler(x, y, z);
