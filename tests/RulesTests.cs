@@ -85,19 +85,13 @@ public class RulesTests
 	}, false, ("5hEAD", 1));
 
 	[Fact]
-	public void Extra_life_each_100000_and_extra_bomb_each_150000_on_a_fixed_schedule_with_their_notices() => Arena(g =>
+	public void Extra_life_each_100000_and_extra_bomb_each_150000_on_a_fixed_schedule() => Arena(g =>
 	{
 		gamemanager.playerScore = 99999;
 		g.Run("frames 1");
 		Assert.Equal((3, 3), (gamemanager.Playerlife, gamemanager.Playerbomb));
-		gamemanager.playerScore = 100001;
-		g.Run("frames 1");
-		Assert.Equal((4, 3, "notice_extralife"), (gamemanager.Playerlife, gamemanager.Playerbomb, Notice));
-		gamemanager.playerScore = 150001;
-		g.Run("frames 1");
-		Assert.Equal((4, 4, "notice_extrabomb"), (gamemanager.Playerlife, gamemanager.Playerbomb, Notice));
-		// A jump pays every threshold passed, one a frame: lives at 200000, 300000 and 400000,
-		// bombs at 300000 and 450000.
+		// A jump pays every threshold passed, one a frame: lives at 100000, 200000, 300000 and
+		// 400000, bombs at 150000, 300000 and 450000 (G6 checks the single steps and notices).
 		gamemanager.playerScore = 450001;
 		g.Run("frames 5");
 		Assert.Equal((7, 6), (gamemanager.Playerlife, gamemanager.Playerbomb));
