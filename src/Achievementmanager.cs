@@ -24,8 +24,8 @@ public class Achievementmanager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Checked every frame, so a ship unlocked while the menu is open counts at once. An earned
-	/// entry is never cleared.
+	/// Checked every frame: a ship counts once Ulkship is set, which UNLCKMNGR.Start does when the
+	/// menu next loads after the unlock. An earned entry is never cleared.
 	/// </summary>
 	public virtual void Update()
 	{

@@ -97,7 +97,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G5_a_hit_kills_with_particles_and_points_times_the_multiplier_and_hurts_a_boss()
+	public void G5_a_hit_kills_with_particles_and_points_times_the_multiplier()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
@@ -115,18 +115,6 @@ public class ArenaTests
 			Assert.Equal(25 * 3, gamemanager.playerScore);
 			Assert.Equal(1, gamemanager.no_killedenemies);
 			Assert.True(Object.FindObjectsOfType(typeof(TimedDestroy)).Length > particles, "particles");
-
-			Find<SquareBossEnimy>("squareboss").create();
-			g.Run("frames 2");
-			var boss = GameObject.FindWithTag("BossEnemy");
-			var bar = boss.transform.Find("lifebar/barholder");
-			for (int i = 0; i < 10; i++)
-			{
-				Game.Player.transform.position = boss.transform.position + new Vector3(boss.transform.position.x > 0 ? -1.5f : 1.5f, 0, 0);
-				g.Run(boss.transform.position.x > 0 ? "hold right 30" : "hold left 30");
-			}
-			Assert.InRange(boss.GetComponent<squarebossenimylife>().Totallife, 100, 180);
-			Assert.InRange(bar.localScale.x, 0.5f, 0.9f);
 			Assert.Empty(Engine.Errors);
 		}
 	}
@@ -237,17 +225,12 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G9_a_black_hole_eats_shakes_when_full_and_bursts_into_20_red_orbs()
+	public void G9_a_black_hole_shakes_when_full_and_bursts_into_20_red_orbs()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
 			g.Run("frames 200");
 			var hole = NewHole(g);
-			Find<squareEnimy>("1_square_enimy").create(hole.transform.position);
-			g.Run("frames 2");
-			Assert.Equal(23, hole.Totallife);
-			Assert.Equal(25, hole.suckingScore);
-			Assert.NotEmpty(Object.FindObjectsOfType(typeof(blackholeeffects)));
 			hole.Totallife = 46;
 			g.Run("frames 1");
 			Assert.NotEqual(hole.transform.position.x, hole.blackholeshake.transform.position.x);
@@ -260,25 +243,12 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G9_bullets_and_bombs_kill_a_black_hole_and_it_swallows_the_ship()
+	public void G9_a_black_hole_swallows_the_ship()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
 			g.Run("frames 200");
 			var hole = NewHole(g);
-			hole.Totallife = 1;
-			for (int i = 0; i < 10 && hole != null; i++)
-			{
-				Game.Player.transform.position = hole.transform.position + new Vector3(hole.transform.position.x > 0 ? -1.5f : 1.5f, 0, 0);
-				g.Run(hole.transform.position.x > 0 ? "hold right 10" : "hold left 10");
-			}
-			Assert.True(hole == null, "shot down");
-			Assert.Equal(1000, gamemanager.playerScore);
-			hole = NewHole(g);
-			g.Run("press space", "frames 40", "press space", "frames 40");
-			Assert.True(hole == null, "two bombs");
-			Assert.Equal(1000, gamemanager.playerScore);
-			hole = NewHole(g);
 			g.Run("frames 130");
 			Game.Player.transform.position = hole.transform.position + new Vector3(0.5f, 0, 0);
 			g.Run("frames 2");

@@ -267,20 +267,17 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O2_Guitext_draws_two_windows_each_put_back_by_its_own_button() => Live(g =>
+	public void O2_Guitext_puts_back_the_front_window_where_the_two_overlap() => Live(g =>
 	{
 		With<Guitext>("windows");
 		g.Run("frames 1");
-		var windows = g.Screen().Where(i => i.Kind == "Window").ToList();
-		Assert.Equal(new[] { "First", "Second" }, windows.Select(w => w.Text));
-		Assert.Equal(new[] { 20f, 80f }, windows.Select(w => w.Rect.x));
-		Assert.Equal(new[] { 20f, 20f }, g.Screen().Where(i => i.Kind == "DragWindow").Select(i => i.Rect.height));
-		foreach (var (x, id) in new[] { (180, "1"), (40, "0") })
-		{
-			GUI.Click(x, 50);
-			g.Host.Frames(1);
-			Assert.Equal(new[] { id }, g.Screen().Where(i => i.Kind == "BringWindowToBack").Select(i => i.Text));
-		}
+		Func<string> windows = () => string.Join(" ", g.Screen().Where(i => i.Kind == "Window").Select(i => i.Text));
+		Assert.Equal("First Second", windows());
+		// (100, 50) is on both Put Back buttons: the front window answers and goes behind.
+		g.Run("click 100 50");
+		Assert.Equal("Second First", windows());
+		g.Run("click 100 50");
+		Assert.Equal("First Second", windows());
 	});
 
 	[Fact]

@@ -189,7 +189,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Store_pays_only_when_a_test_sets_it()
+	public void Shop_adds_and_saves_the_coins_of_a_paid_purchase()
 	{
 		using (var g = new Game(Alice, ("Player coins", 5)))
 		{
@@ -214,7 +214,7 @@ public class MenuTests
 			g.Run("frames 1");
 			Assert.Equal(3, panel.cScr);
 			g.Click("buybuttonstyle");
-			Assert.Equal("com.caldavel.spaceblaster.1000coins", GameObject.Find("StoreKit").GetComponent<StoreStandin>().lastProduct);
+			Assert.Equal(panel.ProductID, GameObject.Find("StoreKit").GetComponent<StoreStandin>().lastProduct);
 			Assert.Equal(" cancel", panel.purhaseresult);
 			g.Click("Toggle", "weaponsstyle");
 			g.Run("frames 1");

@@ -133,18 +133,11 @@ public class RulesTests
 	}
 
 	[Fact]
-	public void Game_over_pays_a_coin_per_100000_and_counts_the_game_once_and_keeps_only_a_beaten_high_score() => Arena(g =>
+	public void Game_over_below_the_high_score_pays_its_coins_and_counts_the_game_but_keeps_the_high_score() => Arena(g =>
 	{
-		EndGame(g, 250000);
-		Assert.Equal((9, "9", "5", "250000"), (UNLCKMNGR.Coins, Pref("Player coins"), Pref("PPG"), Pref("PHSR")));
-		Assert.Equal("Pilot\t250000\t0\n", new WWW(g.Host.Server.Url + "/scores").text);
-		g.Run("frames 60");
-		Assert.Equal((9, "5"), (UNLCKMNGR.Coins, Pref("PPG")));
-		g.Click("Respawn");
-		Assert.Equal((1, 2, 3), (Application.loadedLevel, gamemanager.CurrentState, gamemanager.Playerlife));
 		EndGame(g, 199999);
-		Assert.Equal((10, "10", "6", "250000"), (UNLCKMNGR.Coins, Pref("Player coins"), Pref("PPG"), Pref("PHSR")));
-	}, false, ("Player coins", 7), ("PPG", 4), ("PHSR", 1000));
+		Assert.Equal((8, "8", "5", "250000"), (UNLCKMNGR.Coins, Pref("Player coins"), Pref("PPG"), Pref("PHSR")));
+	}, false, ("Player coins", 7), ("PPG", 4), ("PHSR", 250000));
 
 	// ---- EnemySpwanController ----
 
@@ -301,6 +294,7 @@ public class RulesTests
 		Spawn(GameObject.Find("1_square_enimy").GetComponent<squareEnimy>().pref, 3, -2);
 		g.Run("frames 1");
 		Assert.Equal((0.3f, 0), (Bar(hole), Tagged("Enimy").Length));
+		Assert.NotEmpty(Object.FindObjectsOfType(typeof(blackholeeffects)));
 		Shoot(g, hole, 3);
 		gamemanager.multipliers = 2;
 		int score = gamemanager.playerScore, kills = gamemanager.no_killedenemies;

@@ -9,18 +9,14 @@ public class StoreStandin : MonoBehaviour {
 	public GameObject listener;
 	//set only by a test: the next purchases succeed
 	public bool paid;
-	//the last product asked for and the answer sent
+	//the last product asked for
 	public string lastProduct;
-	public string lastAnswer;
 
 	public virtual void Purchase(string productId)
 	{
 		lastProduct = productId;
-		if (paid)
-			lastAnswer = "OnPurchaseSuccessful";
-		else
-			lastAnswer = "OnPurchaseCancel";
-		Debug.Log("Store stand-in: purchase of " + productId + " answered " + lastAnswer);
-		listener.SendMessage(lastAnswer);
+		string answer = paid ? "OnPurchaseSuccessful" : "OnPurchaseCancel";
+		Debug.Log("Store stand-in: purchase of " + productId + " answered " + answer);
+		listener.SendMessage(answer);
 	}
 }

@@ -1,5 +1,6 @@
 // Engine stand-in: the game engine is not available here, and nothing is drawn. This file: the
 // immediate-mode GUI, which records what each frame draws and answers the host's click and text.
+// Windows keep an order: a click reaches the front window under it, and they are listed back to front.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -7,7 +8,6 @@ namespace UnityEngine
 	public class GUIStyle
 	{
 		public string name = string.Empty;
-		public GUIStyle() { }
 		public GUIStyle(string name) { this.name = name; }
 	}
 
@@ -32,6 +32,10 @@ namespace UnityEngine
 		static Vector2 origin;
 		static Vector2? click, pendingClick;
 		static string typed, pendingTyped;
+		// window ids back to front, and where each window was drawn last frame and this one
+		static readonly List<int> windowOrder = new List<int>();
+		static Dictionary<int, Rect> shownWindows = new Dictionary<int, Rect>(), drawnWindows = new Dictionary<int, Rect>();
+		static List<(int id, List<Item> items)> windowItems = new List<(int, List<Item>)>();
 
 		public static Color color = Color.white;
 
@@ -49,9 +53,13 @@ namespace UnityEngine
 			origin = Vector2.zero;
 			click = pendingClick; pendingClick = null;
 			typed = pendingTyped; pendingTyped = null;
+			shownWindows = drawnWindows; drawnWindows = new Dictionary<int, Rect>();
+			windowItems = new List<(int, List<Item>)>();
 		}
 		internal static void EndFrame()
 		{
+			windowItems.Sort((a, b) => windowOrder.IndexOf(a.id).CompareTo(windowOrder.IndexOf(b.id)));
+			foreach (var w in windowItems) items.AddRange(w.items);
 			foreach (var go in Engine.Live())
 			{
 				if (!go.active) continue;
@@ -97,14 +105,12 @@ namespace UnityEngine
 
 		public static void DrawTexture(Rect r, Texture image) { Record("Texture", r, NameOf(image), null); }
 
-		public static string TextField(Rect r, string text, int maxLength)
-		{
-			text = TextField(r, text, (GUIStyle)null);
-			return text.Length > maxLength ? text.Substring(0, maxLength) : text;
-		}
-		public static string TextField(Rect r, string text, GUIStyle style)
+		public static string TextField(Rect r, string text, int maxLength) { return TextField(r, text, null, maxLength); }
+		public static string TextField(Rect r, string text, GUIStyle style) { return TextField(r, text, style, int.MaxValue); }
+		static string TextField(Rect r, string text, GUIStyle style, int maxLength)
 		{
 			if (typed != null) { text = (text ?? "") + typed; typed = null; }
+			if (text != null && text.Length > maxLength) text = text.Substring(0, maxLength);
 			Record("TextField", r, NameOf(style), text);
 			return text;
 		}
@@ -112,19 +118,37 @@ namespace UnityEngine
 		public static Rect Window(int id, Rect r, WindowFunction func, string title) { return Window(id, r, func, title, null); }
 		public static Rect Window(int id, Rect r, WindowFunction func, string title, GUIStyle style)
 		{
-			Record("Window", r, NameOf(style), title);
+			if (!windowOrder.Contains(id)) windowOrder.Add(id);
+			var outside = items;
+			items = new List<Item>();
+			drawnWindows[id] = Record("Window", r, NameOf(style), title);
+			// A click under a window in front of this one does not reach this one.
+			var held = click;
+			bool front = click != null && FrontWindowAt(click.Value) == id;
+			if (!front) click = null;
 			origins.Push(origin);
 			origin = new Vector2(origin.x + r.x, origin.y + r.y);
 			func(id);
 			origin = origins.Pop();
+			if (!front) click = held;
+			windowItems.Add((id, items));
+			items = outside;
 			return r;
 		}
-		/// <summary>The host gives clicks, not drags, so a window stays where it is: the drag
-		/// area is only recorded.</summary>
-		public static void DragWindow() { DragWindow(new Rect(0, 0, 10000, 10000)); }
-		public static void DragWindow(Rect area) { Record("DragWindow", area, "", null); }
-		/// <summary>Windows are listed in the order they are drawn; the request is recorded.</summary>
-		public static void BringWindowToBack(int id) { Record("BringWindowToBack", new Rect(), "", id.ToString()); }
+		static int FrontWindowAt(Vector2 p)
+		{
+			for (int i = windowOrder.Count - 1; i >= 0; i--)
+			{
+				int id = windowOrder[i];
+				Rect r;
+				if ((drawnWindows.TryGetValue(id, out r) || shownWindows.TryGetValue(id, out r)) && r.Contains(p)) return id;
+			}
+			return -1;
+		}
+		/// <summary>The host gives clicks, not drags, so a window stays where it is.</summary>
+		public static void DragWindow(Rect area) { }
+		/// <summary>Puts the window behind all the others.</summary>
+		public static void BringWindowToBack(int id) { windowOrder.Remove(id); windowOrder.Insert(0, id); }
 
 		public static Vector2 BeginScrollView(Rect position, Vector2 scroll, Rect view, bool alwaysHorizontal, bool alwaysVertical)
 		{

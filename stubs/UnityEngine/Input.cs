@@ -7,7 +7,7 @@ namespace UnityEngine
 {
 	public enum KeyCode
 	{
-		None, Space, Escape, Alpha2, A, B, D, R, S, W, UpArrow, DownArrow, LeftArrow, RightArrow
+		Space, Escape, Alpha2, A, B, D, R, S, W, UpArrow, DownArrow, LeftArrow, RightArrow
 	}
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
@@ -25,11 +25,9 @@ namespace UnityEngine
 
 	public struct iPhoneTouch
 	{
-		public int fingerId;
 		public Vector2 position;
 		public Vector2 deltaPosition;
 		public float deltaTime;
-		public int tapCount;
 		public iPhoneTouchPhase phase;
 	}
 
@@ -101,8 +99,8 @@ namespace UnityEngine
 			{
 				return Array.ConvertAll(Input.touches, t => new iPhoneTouch
 				{
-					fingerId = t.fingerId, position = t.position, deltaPosition = t.deltaPosition,
-					deltaTime = t.deltaTime, tapCount = t.tapCount, phase = (iPhoneTouchPhase)(int)t.phase
+					position = t.position, deltaPosition = t.deltaPosition,
+					deltaTime = t.deltaTime, phase = (iPhoneTouchPhase)(int)t.phase
 				});
 			}
 		}

@@ -8,9 +8,8 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public bool isTrigger;
-		public Vector3 center;
 		/// <summary>The world box around the collider.</summary>
-		public virtual Bounds bounds { get { return new Bounds(transform.TransformPoint(center), Vector3.zero); } }
+		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 		public Rigidbody attachedRigidbody
 		{
 			get
@@ -39,7 +38,7 @@ namespace UnityEngine
 	public class SphereCollider : Collider
 	{
 		public float radius = 0.5f;
-		internal Vector3 WorldCenter { get { return transform.TransformPoint(center); } }
+		internal Vector3 WorldCenter { get { return transform.position; } }
 		internal float WorldRadius
 		{
 			get { Vector3 s = transform.lossyScale; return radius * Mathf.Abs(System.Math.Max(s.x, System.Math.Max(s.y, s.z))); }
@@ -53,7 +52,7 @@ namespace UnityEngine
 		public Vector3 size = Vector3.one;
 		public override Bounds bounds
 		{
-			get { return new Bounds(transform.TransformPoint(center), Vector3.Scale(size, transform.lossyScale) * 1); }
+			get { return new Bounds(transform.position, Vector3.Scale(size, transform.lossyScale) * 1); }
 		}
 	}
 
@@ -66,8 +65,6 @@ namespace UnityEngine
 	public class Collision
 	{
 		public Collider collider { get; internal set; }
-		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
 	}
 
 	public static class Physics

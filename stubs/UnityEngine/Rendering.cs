@@ -25,7 +25,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material material = new Material();
 	}
 
@@ -44,7 +43,7 @@ namespace UnityEngine
 				return new Rect(p.x * Screen.width + pixelInset.x, p.y * Screen.height + pixelInset.y, pixelInset.width, pixelInset.height);
 			}
 		}
-		public bool HitTest(Vector3 screenPosition) { return enabled && ScreenRect.Contains(screenPosition); }
+		public bool HitTest(Vector2 screenPosition) { return enabled && ScreenRect.Contains(screenPosition); }
 	}
 
 	public class GUIText : Behaviour
@@ -57,7 +56,6 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public float volume = 1;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = clip != null; }
 	}

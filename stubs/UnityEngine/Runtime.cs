@@ -106,14 +106,12 @@ namespace UnityEngine
 	public class WWW
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
-		public string url { get; private set; }
 		public string text { get; private set; }
 		public string error { get; private set; }
 		public bool isDone { get; private set; }
 
 		public WWW(string url)
 		{
-			this.url = url;
 			text = string.Empty;
 			try
 			{

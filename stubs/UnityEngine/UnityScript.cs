@@ -6,7 +6,7 @@ using System.Collections;
 namespace UnityScript.Lang
 {
 	/// <summary>A growable list of any values.</summary>
-	public class Array : IEnumerable
+	public class Array
 	{
 		readonly ArrayList items;
 		public Array() { items = new ArrayList(); }
@@ -22,7 +22,6 @@ namespace UnityScript.Lang
 			for (int i = 0; i < items.Count; i++) result.SetValue(Convert.ChangeType(items[i], type), i);
 			return result;
 		}
-		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
 	}
 
 	public static class Extensions
