@@ -9,6 +9,9 @@ public static class ArenaLevel
 {
 	static readonly string[] Tags = { "Player", "Enimy", "BossEnemy", "dot", "spvehicle", "Bullets", "bomb", "movehelp", "shoothelp", "Bombhelp", "Joystick" };
 
+	/// <summary>Built as a phone build is: the player reads the on-screen joysticks, not the keys.</summary>
+	public static bool Touch;
+
 	public static void Build()
 	{
 		Transform particle = Fx("particle"), sparks = Fx("sparks"), enemydies = Sound("enemydies");
@@ -100,6 +103,7 @@ public static class ArenaLevel
 		gun.NormalNextfireTime = 0.15f;
 		gun.FastNextfireTime = 0.12f;
 		gun.ExtreamFastNextfireTime = 0.2f;
+		move.RunonMobile = gun.RunonMobile = Touch;
 		var respawn = player.AddComponent<playerRespawn>();
 		respawn._radius = 1;
 		respawn.playerplane = plane.transform;

@@ -1,5 +1,5 @@
 // The start: runs the game, level 0 first, and reads typed commands one a line (see Host).
-// Arguments: [--port N] [--screen WxH] [--prefs FILE]
+// Arguments: [--port N] [--screen WxH] [--prefs FILE] [--touch]
 using System;
 
 public static class Program
@@ -8,12 +8,14 @@ public static class Program
 	{
 		int port = 0;
 		string screen = "1024x600", prefs = "PlayerPrefs.txt";
-		for (int i = 0; i + 1 < args.Length; i += 2)
+		for (int i = 0; i < args.Length; i++)
 		{
-			if (args[i] == "--port") port = int.Parse(args[i + 1]);
-			else if (args[i] == "--screen") screen = args[i + 1];
-			else if (args[i] == "--prefs") prefs = args[i + 1];
-			else { Console.Error.WriteLine("usage: [--port N] [--screen WxH] [--prefs FILE]"); return 2; }
+			if (args[i] == "--touch") { ArenaLevel.Touch = true; continue; }
+			string name = args[i], value = i + 1 < args.Length ? args[++i] : null;
+			if (value != null && name == "--port") port = int.Parse(value);
+			else if (value != null && name == "--screen") screen = value;
+			else if (value != null && name == "--prefs") prefs = value;
+			else { Console.Error.WriteLine("usage: [--port N] [--screen WxH] [--prefs FILE] [--touch]"); return 2; }
 		}
 		string[] size = screen.Split('x');
 		using (var host = new Host(port, int.Parse(size[0]), int.Parse(size[1]), prefs))

@@ -11,6 +11,15 @@ public class ArenaTests
 	static string[] Drawn(Game g, string prefix) { return g.Screen().Where(i => i.Name.StartsWith(prefix)).Select(i => i.Name).ToArray(); }
 	/// <summary>Puts the ship on a wave enemy, as when the player flies into one.</summary>
 	static void Touch(GameObject enemy) { Game.Player.transform.position = enemy.transform.position; }
+	/// <summary>A game in the arena built as a phone build, and a finger dragged dy up from the joystick's middle.</summary>
+	static Game Drag(string joystick, int dy)
+	{
+		ArenaLevel.Touch = true;
+		var g = Game.Arena(("PPG", 1));
+		var r = g.Find("GUITexture", joystick + ":" + joystick).Rect;
+		g.Run("frames 20", "drag " + (int)(r.x + r.width / 2) + " " + (int)(r.y + r.height / 2) + " " + dy);
+		return g;
+	}
 
 	[Fact]
 	public void G1_a_game_starts_with_lives_bombs_help_the_shop_weapons_and_the_high_score_posted()
@@ -49,6 +58,8 @@ public class ArenaTests
 			Assert.Equal((-5f, -3.5f), (p.x, p.z));
 			Assert.Empty(Engine.Errors);
 		}
+		using (var g = Drag("movejoystick", 60))
+			Assert.True(Game.Player.transform.position.z > 0.3f, "the move joystick moves the ship: " + Game.Player.transform.position);
 	}
 
 	[Fact]
@@ -67,6 +78,11 @@ public class ArenaTests
 			g.Run("hold up 1");
 			Assert.True(Game.Count("Bullets") > 1, "star blaster fires a burst");
 			Assert.Empty(Engine.Errors);
+		}
+		using (var g = Drag("rotatejoystick", -60))
+		{
+			Assert.Equal(180, Game.Player.transform.Find("playerplane").eulerAngles.y, 1);
+			Assert.True(Game.Count("Bullets") > 0, "the rotate joystick fires");
 		}
 	}
 

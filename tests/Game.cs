@@ -15,7 +15,8 @@ public sealed class Game : IDisposable
 	readonly string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
 
 	static Dictionary<FieldInfo, object> statics;
-	/// <summary>The screen of the next game; each game puts it back to 1024x600 when it ends.</summary>
+	/// <summary>The screen of the next game; each game puts it back to 1024x600, and the arena
+	/// back to keys (ArenaLevel.Touch), when it ends.</summary>
 	public static int Width = 1024, Height = 600;
 
 	/// <summary>A new game with these saved settings (name, coins…), the menu on screen, and
@@ -78,6 +79,7 @@ public sealed class Game : IDisposable
 	{
 		Host.Dispose();
 		Width = 1024; Height = 600;
+		ArenaLevel.Touch = false;
 		File.Delete(prefs);
 	}
 }
