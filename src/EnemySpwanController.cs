@@ -64,29 +64,26 @@ public class EnemySpwanController : MonoBehaviour {
 			{
 			case 0:
 				squareScript.create(positions[i]);
-				EnemiesOnField++;
 				break;
 			case 1:
-				//counts itself
 				triangleScript.createONposition(positions[i]);
 				break;
 			case 2:
 				circleScript.create(positions[i]);
-				EnemiesOnField++;
 				break;
 			case 3:
 				flowerScript.create(positions[i]);
-				EnemiesOnField++;
 				break;
 			case 4:
 				hexagonScript.create(positions[i]);
-				EnemiesOnField++;
 				break;
 			case 5:
 				starshipScript.create(positions[i]);
-				EnemiesOnField++;
 				break;
 			}
+			//the triangle counts itself
+			if (kind != 1)
+				EnemiesOnField++;
 		}
 		kind++;
 	}
