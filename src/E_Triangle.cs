@@ -56,12 +56,16 @@ public class E_Triangle : MonoBehaviour
 		public void AvoidOverlapping()
 		{
 		
+		//any other living enemy too close makes this one avoid it
+		state = 0;
 		foreach(GameObject Enemy in Enemies)
 		{
-		if(Enemy != this.gameObject)
+		if(Enemy != this.gameObject && Enemy != null)
+		{
 		distance = Vector3.Distance(Enemy.transform.position,transform.position);
       		CheckState(distance);
-		
+		if (state == 1) break;
+		}
 		}
 		
 		}

@@ -27,8 +27,8 @@ public class FacemenBossenimy : MonoBehaviour
 	
 	public virtual void  Update (){
 		
-		// Removing at i shifts the next element into slot i, so that element is skipped until the
-		// following frame.
+		// Removing at i shifts the next element into slot i; i steps back so that element is
+		// not skipped.
 		for (int i=0; i<Vehicles.length;i++)
 		{
 			
@@ -36,6 +36,7 @@ public class FacemenBossenimy : MonoBehaviour
 			if(v.thisObj == null)
 			{
 				Vehicles.RemoveAt(i);
+				i--;
 			}
 			else
 			{	

@@ -50,9 +50,9 @@ public class SquareBossEnimy : MonoBehaviour
 					if(Vector3.Distance(_targetPosition, currentVehicle.thisObj.position) >= 0.2f)
 					{
 						Vector3 relativePos = _targetPosition - currentVehicle.thisObj.position;
-						// The Slerp factor Time.time*1.2 exceeds 1 after about 0.83 s of play, and
-						// from then on the vehicle snaps straight to the target heading.
-						currentVehicle.thisObj.rotation = Quaternion.Slerp(currentVehicle.thisObj.rotation, Quaternion.LookRotation(relativePos.normalized), Time.time *1.2f);
+						// The Slerp factor Time.deltaTime*1.2 turns a share of the way each frame, so
+						// the vehicle eases toward the target heading.
+						currentVehicle.thisObj.rotation = Quaternion.Slerp(currentVehicle.thisObj.rotation, Quaternion.LookRotation(relativePos.normalized), Time.deltaTime *1.2f);
 					}
 					currentVehicle.seek(_targetPosition);//the vehicle will continue towards the targeted position
 					currentVehicle.Move();

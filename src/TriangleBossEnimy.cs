@@ -51,9 +51,8 @@ public class TriangleBossEnimy : MonoBehaviour
 					if (Vector3.Distance(_targetPosition, currentVehicle.thisObj.position) >= 0.2f)
 					{
 						Vector3 relativePos = _targetPosition - currentVehicle.thisObj.position;
-						// The interpolation factor grows with the time since start, so once it
-						// passes 1 the rotation snaps instead of easing.
-						currentVehicle.thisObj.rotation = Quaternion.Slerp(currentVehicle.thisObj.rotation, Quaternion.LookRotation(relativePos.normalized), Time.time * 1.2f);
+						// A share of the turn each frame, so the rotation eases toward the target.
+						currentVehicle.thisObj.rotation = Quaternion.Slerp(currentVehicle.thisObj.rotation, Quaternion.LookRotation(relativePos.normalized), Time.deltaTime * 1.2f);
 					}
 					
 					currentVehicle.seek(_targetPosition);//the vehicle will continue towards the targeted position

@@ -67,9 +67,10 @@ public class blackholeenemy : MonoBehaviour
 					steeringvehicle steeringvehicle = Vehicles[i] as steeringvehicle;
 					if (steeringvehicle.thisObj == null)
 					{
-						// RemoveAt followed by i++ skips the element that slid into slot i; it is
-						// handled next frame.
+						// i steps back after RemoveAt, so the element that slid into slot i is
+						// handled this frame.
 						Vehicles.RemoveAt(i);
+						i--;
 						continue;
 					}
 					steeringvehicle.flock(Vehicles);
@@ -88,6 +89,7 @@ public class blackholeenemy : MonoBehaviour
 				if (steeringvehicle2.thisObj == null)
 				{
 					Vehicles.RemoveAt(j);
+					j--;
 					continue;
 				}
 				steeringvehicle2.wander();

@@ -50,6 +50,7 @@ public class circleEnimy : MonoBehaviour
 			if (specialsteeringvehicle.thisObj == null)
 			{
 				Vehicles.RemoveAt(i);
+				i--;
 				// Each destroyed enemy lowers the global field count exactly once as it leaves the
 				// list.
 				EnemySpwanController.EnemiesOnField--;
@@ -88,9 +89,9 @@ public class circleEnimy : MonoBehaviour
 				else
 				{
 					Vector3 vector = _targetPosition - specialsteeringvehicle.thisObj.position;
-					// Slerp factor Time.time*1.2 exceeds 1 after about 0.83 s, so the turn then
-					// snaps fully.
-					specialsteeringvehicle.thisObj.rotation = Quaternion.Slerp(specialsteeringvehicle.thisObj.rotation, Quaternion.LookRotation(vector.normalized), Time.time * 1.2f);
+					// Slerp factor Time.deltaTime*1.2 turns a share of the way each frame, so the
+					// turn eases.
+					specialsteeringvehicle.thisObj.rotation = Quaternion.Slerp(specialsteeringvehicle.thisObj.rotation, Quaternion.LookRotation(vector.normalized), Time.deltaTime * 1.2f);
 					specialsteeringvehicle.seek(_targetPosition);
 					specialsteeringvehicle.flock(Vehicles);
 					specialsteeringvehicle.Move();

@@ -61,6 +61,7 @@ public class dotenimy : MonoBehaviour
 			if (steeringvehicle.thisObj == null)
 			{
 				Vehicles.RemoveAt(i);
+				i--;
 				continue;
 			}
 			steeringvehicle.thisObj.eulerAngles = steeringvehicle._rotation;

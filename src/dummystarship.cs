@@ -107,14 +107,15 @@ public class dummystarship : MonoBehaviour
 
 			Bullet = GameObject.FindWithTag("Bullets");
 			Bullets = GameObject.FindGameObjectsWithTag ("Bullets");
-		// RemoveAt shifts later entries down without i being decremented, so the vehicle after a
-		// removed one is skipped until the next frame.
+		// RemoveAt shifts later entries down and i steps back, so the vehicle after a removed one
+		// is still handled this frame.
 		for (var i = 0; (i<Vehicles.length); i++)
 			{
 				specialsteeringvehicle car =  ( Vehicles[i] as specialsteeringvehicle );
 				if(car.thisObj == null )
 				{
 					Vehicles.RemoveAt(i);
+					i--;
 				}
 				else
 				{

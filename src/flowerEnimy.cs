@@ -63,6 +63,7 @@ public class flowerEnimy : MonoBehaviour
 			if (steeringvehicle.thisObj == null)
 			{
 				Vehicles.RemoveAt(i);
+				i--;
 				EnemySpwanController.EnemiesOnField--;
 			}
 			else if (!(Time.timeSinceLevelLoad <= steeringvehicle.wanderTimer + 1f))
@@ -70,7 +71,7 @@ public class flowerEnimy : MonoBehaviour
 				if (seek)
 				{
 					Vector3 vector = _targetPosition - steeringvehicle.thisObj.position;
-					steeringvehicle.thisObj.rotation = Quaternion.Slerp(steeringvehicle.thisObj.rotation, Quaternion.LookRotation(vector.normalized), Time.time * 1.2f);
+					steeringvehicle.thisObj.rotation = Quaternion.Slerp(steeringvehicle.thisObj.rotation, Quaternion.LookRotation(vector.normalized), Time.deltaTime * 1.2f);
 					steeringvehicle.seek(_targetPosition);
 					steeringvehicle.Move();
 				}

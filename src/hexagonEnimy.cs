@@ -43,12 +43,13 @@ public class hexagonEnimy : MonoBehaviour
 			if (steeringvehicle.thisObj == null)
 			{
 				Vehicles.RemoveAt(i);
+				i--;
 				EnemySpwanController.EnemiesOnField--;
 			}
 			else if (!(Time.timeSinceLevelLoad <= steeringvehicle.wanderTimer + 1f))
 			{
 				Vector3 vector = _targetPosition - steeringvehicle.thisObj.position;
-				steeringvehicle.thisObj.rotation = Quaternion.Slerp(steeringvehicle.thisObj.rotation, Quaternion.LookRotation(vector.normalized), Time.time * 1.2f);
+				steeringvehicle.thisObj.rotation = Quaternion.Slerp(steeringvehicle.thisObj.rotation, Quaternion.LookRotation(vector.normalized), Time.deltaTime * 1.2f);
 				// Flocking is added before seek; both sum into the same force before Move.
 				steeringvehicle.flock(Vehicles);
 				steeringvehicle.seek(_targetPosition);

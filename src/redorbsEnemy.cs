@@ -49,11 +49,12 @@ public class redorbsEnemy : MonoBehaviour
 			if (steeringvehicle.thisObj == null)
 			{
 				Vehicles.RemoveAt(i);
+				i--;
 				continue;
 			}
 			steeringvehicle.flock(Vehicles);
 			Vector3 vector = _targetPosition - steeringvehicle.thisObj.position;
-			steeringvehicle.thisObj.rotation = Quaternion.Slerp(steeringvehicle.thisObj.rotation, Quaternion.LookRotation(vector.normalized), Time.time * 1.2f);
+			steeringvehicle.thisObj.rotation = Quaternion.Slerp(steeringvehicle.thisObj.rotation, Quaternion.LookRotation(vector.normalized), Time.deltaTime * 1.2f);
 			steeringvehicle.seek(_targetPosition);
 			steeringvehicle.Move();
 		}

@@ -50,6 +50,7 @@ public class smallmedusa : MonoBehaviour
 				if (steeringvehicle2.thisObj == null)
 				{
 					Vehicles.RemoveAt(j);
+					j--;
 					continue;
 				}
 				steeringvehicle2.wander();
@@ -84,6 +85,7 @@ public class smallmedusa : MonoBehaviour
 			if (steeringvehicle.thisObj == null)
 			{
 				Vehicles.RemoveAt(num);
+				num--;
 			}
 			else if (seek)
 			{

@@ -26,9 +26,10 @@ public class squareEnimy : MonoBehaviour
             steeringvehicle s = Vehicles[i] as steeringvehicle;
             if (s.thisObj == null)
             {
-                // Removing at i shifts the next entry into slot i, and the loop still advances, so
-                // that entry skips this frame and is handled on the next one.
+                // Removing at i shifts the next entry into slot i; i steps back so that entry is
+                // still handled this frame.
                 Vehicles.RemoveAt(i);//removes sqare on questionable state
+                i--;
                 // Keeps the shared enemy count in step with the list, one decrement per destroyed
                 // square.
                 EnemySpwanController.EnemiesOnField--;

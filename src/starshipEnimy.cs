@@ -45,9 +45,10 @@ public class starshipEnimy : MonoBehaviour
 
                 if (s.thisObj == null)
                 {
-                    // Removing at i shifts the next ship into slot i, and the loop still advances,
-                    // so that ship skips one frame.
+                    // Removing at i shifts the next ship into slot i; i steps back so that ship
+                    // is not skipped.
                     Vehicles.RemoveAt(i);//romoves if ship destroyed
+                    i--;
                     EnemySpwanController.EnemiesOnField--;
                 }
                 else if (Time.timeSinceLevelLoad <= s.wanderTimer + 1)//makes charcter wait for 1 seconds until attack
@@ -60,9 +61,9 @@ public class starshipEnimy : MonoBehaviour
                 {
                     //rotates ship to face player
                      Vector3 dirToTarget = _targetPosition - s.thisObj.position;//direction
-                    // The blend factor grows with total play time, so after the first second it is
-                    // above 1 and the ship snaps straight to face the player.
-                    s.thisObj.rotation = Quaternion.Slerp(s.thisObj.rotation,Quaternion.LookRotation(dirToTarget.normalized), Time.time * 1.2f);
+                    // The blend factor is a share of the turn each frame, so the ship eases round
+                    // to face the player.
+                    s.thisObj.rotation = Quaternion.Slerp(s.thisObj.rotation,Quaternion.LookRotation(dirToTarget.normalized), Time.deltaTime * 1.2f);
 
                     s.seek(_targetPosition);//set a target to seek
                     s.flock(Vehicles);//sepetatin, coheson and alignment

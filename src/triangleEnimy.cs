@@ -32,9 +32,10 @@ public class triangleEnimy : MonoBehaviour
                 steeringvehicle s = Vehicles[i] as steeringvehicle;
                 if (s.thisObj == null)
                 {
-                    // Removing at i shifts the next triangle into slot i, and the loop still
-                    // advances, so it skips one frame.
+                    // Removing at i shifts the next triangle into slot i; i steps back so it is
+                    // not skipped.
                     Vehicles.RemoveAt(i);//removes trianlge
+                    i--;
                     EnemySpwanController.EnemiesOnField--;
                 }
                 else if (Time.timeSinceLevelLoad <= s.wanderTimer+2)
@@ -51,9 +52,9 @@ public class triangleEnimy : MonoBehaviour
                     s.Move();
 
                     Vector3 dirToTarget = _targetPosition - s.thisObj.position;//direction
-                    // The blend factor grows with total play time, so once it passes 1 the
-                    // triangle faces the player at once.
-                    s.thisObj.rotation = Quaternion.Slerp(s.thisObj.rotation, Quaternion.LookRotation(dirToTarget.normalized), Time.time * 1.2f);
+                    // The blend factor is a share of the turn each frame, so the triangle eases
+                    // round to face the player.
+                    s.thisObj.rotation = Quaternion.Slerp(s.thisObj.rotation, Quaternion.LookRotation(dirToTarget.normalized), Time.deltaTime * 1.2f);
 
                 }
             }
