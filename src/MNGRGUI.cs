@@ -434,7 +434,7 @@ public class MNGRGUI : MonoBehaviour {
 		// Clamp the index so that it doesn't go beyond the list length,
 		// some elements will probably be clickable below the list, if
 		// those areas are touched
-		rowIndex = Mathf.Min(rowIndex, numRows);
+		rowIndex = Mathf.Min(rowIndex, numRows - 1);
 		return rowIndex;
 	}
       
@@ -462,7 +462,7 @@ public class MNGRGUI : MonoBehaviour {
 				float t = (Time.time - timeTouchPhaseEnded) / inertiaDuration;
 				float frameVelocity = Mathf.Lerp(scrollVelocity, 0, t);
 				scrollPosition.y += frameVelocity * Time.deltaTime;
-				if (t >= inertiaDuration)
+				if (t >= 1)
 					scrollVelocity = 0.0f;
 			}
 			return;
@@ -624,7 +624,7 @@ public class MNGRGUI : MonoBehaviour {
         	sizeScale=0.3f;
         	// Games played are shown capped at 100, next to a fixed "/100".
         	if(Play100SP > 100)
-	        PrintText(new Vector2(sw1p*69, sh1p*0.5f), "100");
+	        PrintText(new Vector2(sw1p*69, sh1p*8), "100");
 	        else
 	        PrintText(new Vector2(sw1p*69, sh1p*8), Play100SP.ToString());
 			GUI.DrawTexture (new Rect(sw1p*67,sh1p*1,26,26),slash);

@@ -129,7 +129,6 @@ public class UNLCKMNGR : MonoBehaviour
 		this.Mau5headUnlocked = PlayerPrefs.GetInt("Mau5headUnlocked");
 		this.sw1p = (float)Screen.width / 100f;
 		this.sh1p = (float)Screen.height / 100f;
-		UNLCKMNGR.LOAD_UI();
 		if (UNLCKMNGR.CurrentScreen == 2)
 		{
 		}
@@ -137,6 +136,7 @@ public class UNLCKMNGR : MonoBehaviour
 		{
 			UNLCKMNGR.CurrentScreen = 3;
 		}
+		UNLCKMNGR.LOAD_UI();
 		if (MNGRGUI.SmallScreen)
 		{
 			this.sizeScale = 0.1f;
@@ -916,6 +916,8 @@ public class UNLCKMNGR : MonoBehaviour
 			{
 				if (GUI.Button(new Rect(this.sw1p * 84.24f, this.sh1p * 0.13f, this.sw1p * 13.76f, this.sh1p * 12.3f), string.Empty, this.Backbutton))
 				{
+					UNLCKMNGR.CurrentScreen = 3;
+					PlayerPrefs.SetString("lstactship", Unlocablemanager.ShipID);
 					MNGRGUI.CurrentScreen = 1;
 					MNGRGUI.LOAD_UI();
 				}

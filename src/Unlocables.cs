@@ -160,7 +160,7 @@ public class Unlocables : MonoBehaviour
             float t = (Time.time - timeTouchPhaseEnded)/inertiaDuration;
             float frameVelocity = Mathf.Lerp(scrollVelocity, 0, t);
             scrollPosition.y += frameVelocity * Time.deltaTime;
-            if(t >= inertiaDuration)
+            if(t >= 1)
             scrollVelocity = 0;
          }
       }
@@ -592,7 +592,7 @@ if (cScr == 2)
       //find the row
       int index = (int)(scrollViewPos / rowSize.y);
       //make sure it's a valid row
-      index = Mathf.Min(index, numRows);
+      index = Mathf.Clamp(index, 0, numRows - 1);
       //pass it back
       return index;
    }

@@ -56,10 +56,10 @@ public class bombbutton : UnityEngine.MonoBehaviour
     public virtual IEnumerator placebomb()
     {
         yield return new WaitForSeconds(0.1f);
-        // The flag is set even when Firing blocks the bomb, and Continue clears it a second later
-        // either way.
+        // The flag is set even when Firing or a bomb placed during the delay blocks this one, and
+        // Continue clears it a second later either way.
         gamemanager.bomonexplotion = true;
-        if (!rotategun.Firing)
+        if (!rotategun.Firing && !(Time.timeSinceLevelLoad <= this.lastBombTime + 0.5f))
         {
             // The cooldown starts only when a bomb is actually placed.
             this.lastBombTime = Time.timeSinceLevelLoad;

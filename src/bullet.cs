@@ -81,7 +81,7 @@ public class bullet : MonoBehaviour
     public virtual void Fire2()
     {
         // Id 5 is handled by both Fire1 and Fire2 with different patterns, so which input fires
-        // decides what id 5 shoots. Fire1 gets the single backward shot and Fire2 gets the forward
+        // decides what id 5 shoots. Fire1 gets the single backward shot and Fire2 gets the backward
         // pair.
         int num = bulletid;
         if (num == 2)
@@ -178,16 +178,15 @@ public class bullet : MonoBehaviour
     }
 
     /// <summary>
-    /// Despite the name, both shots use largebullet with a positive z, so this fires forward
-    /// exactly as Largebullet does.
+    /// The backward pair: two backward bullets behind the ship, split as the forward pairs are.
     /// </summary>
     public virtual void BackwardFastbullet()
     {
         global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)largebullet, transform.position, transform.rotation);
-        obj.velocity = transform.TransformDirection(new Vector3(0.4f, 0f, speed));
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)largebullet, transform.position, transform.rotation);
-        obj2.velocity = transform.TransformDirection(new Vector3(-0.4f, 0f, speed));
+        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)backWordNormalbullet, transform.position, transform.rotation);
+        obj.velocity = transform.TransformDirection(new Vector3(0.4f, 0f, 0f - speed));
+        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)backWordNormalbullet, transform.position, transform.rotation);
+        obj2.velocity = transform.TransformDirection(new Vector3(-0.4f, 0f, 0f - speed));
     }
 
     public virtual void Guidedbullet()
@@ -278,10 +277,10 @@ public class bullet : MonoBehaviour
         obj8.transform.Rotate(0f, 0f, 0f);
         obj8.velocity = new Vector3(0.4f, 0f, speed);
         Rigidbody obj9 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
-        obj9.transform.Rotate(0f, 180f, 0f);
+        obj9.transform.Rotate(0f, 0f, 0f);
         obj9.velocity = new Vector3(0f - 0.4f, 0f, speed);
         Rigidbody obj10 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
-        obj10.transform.Rotate(0f, 0f, 0f);
+        obj10.transform.Rotate(0f, 180f, 0f);
         obj10.velocity = new Vector3(0f, 0f, 0f - speed);
         Rigidbody obj11 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
         obj11.transform.Rotate(0f, 180f, 0f);

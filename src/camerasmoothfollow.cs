@@ -22,11 +22,12 @@ public class camerasmoothfollow : MonoBehaviour
             target = GameObject.FindWithTag("Player");
         	if (target != null) {
                 Vector3 position = transform.position;
-                // Height is kept; a player at (10,0,5) puts the camera at (6,y,7).
-                position.x = target.transform.position.x -4;
+                // Height is kept; a player at (10,0,5) draws the camera to (6,y,7) over about
+                // smoothTime.
+                position.x = Mathf.SmoothDamp(position.x, target.transform.position.x -4, ref velocity.x, smoothTime);
                 transform.position = position;
                 position = transform.position;
-                position.z = target.transform.position.z + 2;
+                position.z = Mathf.SmoothDamp(position.z, target.transform.position.z + 2, ref velocity.z, smoothTime);
                 transform.position = position;
             }
        	}

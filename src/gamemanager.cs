@@ -244,6 +244,7 @@ public class gamemanager : UnityEngine.MonoBehaviour {
 				// the pool is not empty.
 				int i = UnityEngine.Random.Range(0,Duparray.length); 
             	bullet.bulletid = System.Convert.ToInt32(Duparray[i]);
+				Duparray.RemoveAt(i);
 				if(Duparray.length <= 0)
 					_RandomSwitch = true;
 			}

@@ -113,8 +113,9 @@ public class playermovement : MonoBehaviour {
 			
 		else {
 			
-			// A held key adds 0.1 per frame, but the vector is normalized below, so only its
-			// direction counts. Two keys give a unit-length diagonal.
+			// Each frame starts from zero and a held key adds 0.1; the vector is normalized below,
+			// so only its direction counts. Two keys give a unit-length diagonal.
+			movementDirection = Vector3.zero;
 			if(Input.GetKey(KeyCode.W)) movementDirection.z +=.1f ; 
 			else if(Input.GetKey(KeyCode.S)) movementDirection.z -=.1f ;
 			else movementDirection.z = 0 ;

@@ -216,8 +216,19 @@ namespace UnityEngine
 		public static float Round(float f) { return (float)Math.Round(f, MidpointRounding.ToEven); }
 		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
 		public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
+		public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
 		public static float Clamp01(float v) { return Clamp(v, 0, 1); }
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
+		/// <summary>Eases current toward target as a critically damped spring that takes about
+		/// smoothTime to arrive; velocity carries from one frame's call to the next.</summary>
+		public static float SmoothDamp(float current, float target, ref float velocity, float smoothTime)
+		{
+			float omega = 2 / Math.Max(0.0001f, smoothTime), dt = Time.deltaTime, change = current - target;
+			float decay = (float)Math.Exp(-omega * dt);
+			float next = target + (change + (velocity + omega * change) * dt) * decay;
+			velocity = (velocity - omega * (velocity + omega * change) * dt) * decay;
+			return next;
+		}
 		public static float LerpAngle(float a, float b, float t)
 		{
 			float d = ((b - a) % 360 + 540) % 360 - 180;
