@@ -137,28 +137,29 @@ public static class ArenaLevel
 		gamemanager.PlayerLastPlace = Vector3.zero;
 		Object.Instantiate(player, Vector3.zero, Quaternion.identity);
 
-		// The wave enemies, under the names the black hole compares.
+		// The wave enemies, under the names the black hole compares; each moves at its moveSpeed,
+		// in units a second.
 		var square = Creator<squareEnimy>("1_square_enimy");
 		square.pref = Enemy("enemy_square", 25, particle, sparks, enemydies);
-		square.moveSpeed = 0.05f;
+		square.moveSpeed = 1f;
 		var triangle = Creator<triangleEnimy>("2_traingle_enimy");
 		triangle.pref = Enemy("enemy_trangle", 50, particle, sparks, enemydies);
-		triangle.moveSpeed = 0.05f;
+		triangle.moveSpeed = 1f;
 		var circle = Creator<circleEnimy>("3_circle_enimy");
 		circle.pref = Enemy("enemy_circle", 100, particle, sparks, enemydies);
-		circle.moveSpeed = 0.05f;
+		circle.moveSpeed = 1f;
 		var flower = Creator<flowerEnimy>("4_flower_enimy");
 		flower.pref = Enemy("enemy_flower", 300, particle, sparks, enemydies);
-		flower.moveSpeed = 0.05f;
+		flower.moveSpeed = 1f;
 		var hexagon = Creator<hexagonEnimy>("5_hexagon_enimy");
 		hexagon.pref = Enemy("enemy_hexagon", 500, particle, sparks, enemydies);
-		hexagon.moveSpeed = 0.05f;
+		hexagon.moveSpeed = 1f;
 		var starship = Creator<starshipEnimy>("6_starship_enimy");
 		starship.pref = Enemy("enemy_starship", 300, particle, sparks, enemydies);
-		starship.moveSpeed = 0.05f;
+		starship.moveSpeed = 1f;
 		var orbs = Creator<redorbsEnemy>("redorbs");
 		orbs.pref = Enemy("Redorbs", 500, particle, sparks, enemydies);
-		orbs.moveSpeed = 0.05f;
+		orbs.moveSpeed = 1f;
 
 		// Dots, from 100 s on.
 		var dot = Look(Engine.Prefab("dot"), "dot");
@@ -173,7 +174,7 @@ public static class ArenaLevel
 		var dots = Creator<dotscreator>("dotscreator");
 		dots.dotScript = dots.gameObject.AddComponent<dotenimy>();
 		dots.dotScript.pref = dot.transform;
-		dots.dotScript.moveSpeed = 0.05f;
+		dots.dotScript.moveSpeed = 1f;
 		dots.dotScript.Base = ground;
 
 		// Special enemies, from 300 s on: black holes and small medusas in turn.
@@ -185,21 +186,21 @@ public static class ArenaLevel
 		special.blackhole.pref2 = BlackHole("blackhole2", particle, sparks);
 		special.smallMedusaScript = special.gameObject.AddComponent<smallmedusa>();
 		special.smallMedusaScript.Base = ground;
-		special.smallMedusaScript.moveSpeed = 0.05f;
+		special.smallMedusaScript.moveSpeed = 1f;
 		special.smallMedusaScript.pref = SmallMedusa(particle, sparks, enemydies);
 
 		// Bosses.
 		var squareBoss = Creator<SquareBossEnimy>("squareboss");
-		squareBoss.moveSpeed = 0.05f;
+		squareBoss.moveSpeed = 1f;
 		squareBoss.pref = SquareBoss(particle, sparks);
 		var triangleBoss = Creator<TriangleBossEnimy>("triangleboss");
-		triangleBoss.moveSpeed = 0.05f;
+		triangleBoss.moveSpeed = 1f;
 		triangleBoss.pref = TriangleBoss(particle, sparks);
 		var facemen = Creator<FacemenBossenimy>("facemenboss");
-		facemen.moveSpeed = 0.05f;
+		facemen.moveSpeed = 1f;
 		facemen.pref = Facemen(particle, sparks);
 		var medusa = Creator<BigmedusaBoss>("bigmedusaboss");
-		medusa.moveSpeed = 0.05f;
+		medusa.moveSpeed = 1f;
 		medusa.pref = BigMedusa(particle, sparks);
 
 		var waves = new GameObject("EnemySpawner").AddComponent<EnemySpwanController>();

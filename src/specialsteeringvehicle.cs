@@ -57,10 +57,9 @@ public class specialsteeringvehicle :specialvehicle {
 	
 	public override void  Move (){
 		
-		// Velocity is first overwritten by the force clamped to 0.01, and the force divided by
-		// mass is then added to it. With mass 10 a force of 50 adds 5, so the previous velocity is
-		// discarded.
-		_velocity = Vector3.ClampMagnitude(_steeringForce, _maxForce);
+		// The force is clamped to 0.01 and divided by mass, then added to the previous velocity.
+		// With mass 10 a force of 50 adds 0.001.
+		_steeringForce = Vector3.ClampMagnitude(_steeringForce, _maxForce);
 		_steeringForce/= _mass;
 		_velocity  += _steeringForce;
 		_steeringForce = new Vector3();
@@ -81,7 +80,7 @@ public class specialsteeringvehicle :specialvehicle {
 		//insure directional vector is set to length 1(like a unit circle of radius 1, desired velocity has maximum speed)
 		targetDirection.Normalize();
 		// The 50 multiplier makes the desired speed far larger than _maxspeed; base.Move later
-		// clamps and normalises it.
+		// normalises and clamps it.
 		targetDirection =targetDirection * _maxspeed *50;
 		
 		//the difference between desired velocity and current velocity
@@ -119,7 +118,7 @@ public	virtual void  wander1 (){
 	if(d >= _minDistance){
 		_nearPoint = Waypoint[w];
 		Vector3 relativePos = _nearPoint - thisObj.position;
-		thisObj.rotation = Quaternion.Slerp(thisObj.rotation, Quaternion.LookRotation(relativePos.normalized), Time.time *1.2f);
+		thisObj.rotation = Quaternion.Slerp(thisObj.rotation, Quaternion.LookRotation(relativePos.normalized), Time.deltaTime *1.2f);
 		seek(_nearPoint);
 	}
 	else{

@@ -50,11 +50,11 @@ public class specialvehicle {
 		{
 		
 		//limits turning
-		_velocity = Vector3.ClampMagnitude(_velocity,_maxspeed);
 		
-		// After the clamp, normalising makes every nonzero speed 1 unit per second, so _maxspeed
-		// does not limit the final speed.
+		// Normalised first and then clamped, so every moving vehicle goes at _maxspeed units a
+		// second.
 		_velocity.Normalize();
+		_velocity = Vector3.ClampMagnitude(_velocity,_maxspeed);
 		
 		//update position
 		_position += _velocity * Time.deltaTime;
@@ -85,8 +85,8 @@ public class specialvehicle {
 		}
 
 /// <summary>
-/// Clamps the object inside z from -3.2 to 3.2 and x from -4.9 to 4.9 and reflects that velocity
-/// axis. The bottom test at -3.5 lets it pass -3.2 before snapping back.
+/// Clamps the object and _position inside z from -3.2 to 3.2 and x from -4.9 to 4.9 and reflects
+/// that velocity axis. The bottom test at -3.5 lets it pass -3.2 before snapping back.
 /// </summary>
 private void bounce (){
 	//CENTER
@@ -96,9 +96,8 @@ private void bounce (){
 var POSITION = thisObj.position;
 POSITION.z= offset;
 thisObj.position = POSITION;
+_position = POSITION;
 		
-		// Only _velocity is reflected, not _position, so the next Move moves from the unclamped
-		// _position.
 		_velocity.z =_velocity.z * -1;
 	}
 	if(thisObj.position.z <= -3.5f ){
@@ -106,6 +105,7 @@ thisObj.position = POSITION;
 var POSITION2 = thisObj.position;
 POSITION2.z= offset2;
 thisObj.position= POSITION2;
+_position = POSITION2;
 		
 		_velocity.z = _velocity.z * -1;
 	}
@@ -116,6 +116,7 @@ thisObj.position= POSITION2;
 var POSITION3 = thisObj.position;
 POSITION3.x= offset3;
 thisObj.position= POSITION3;
+_position = POSITION3;
 		
 		_velocity.x =_velocity.x * -1;
 	}
@@ -125,6 +126,7 @@ thisObj.position= POSITION3;
 var POSITION4 = thisObj.position;
 POSITION4.x = offset4;
 thisObj.position = POSITION4;
+_position = POSITION4;
 		
 		_velocity.x = _velocity.x * -1;
 	}

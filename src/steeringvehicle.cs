@@ -54,12 +54,12 @@ public class steeringvehicle : vehicle
 	}
 
 	/// <summary>
-	/// Velocity is rebuilt from the clamped force, so the previous frame's velocity is discarded;
-	/// the force is then divided by _mass and added on top.
+	/// The force is clamped to _maxForce, divided by _mass and added to the previous frame's
+	/// velocity.
 	/// </summary>
 	public override void Move()
 	{
-		_velocity = Vector3.ClampMagnitude(_steeringForce, _maxForce);
+		_steeringForce = Vector3.ClampMagnitude(_steeringForce, _maxForce);
 		_steeringForce /= _mass;
 		_velocity += _steeringForce;
 		// Clearing the accumulator makes each frame's behaviours start from zero.
@@ -95,7 +95,8 @@ public class steeringvehicle : vehicle
 
 	/// <summary>
 	/// Each visible neighbour adds to the averages; neighbours closer than _tooCloseDist also
-	/// trigger a flee, and seek then pulls toward the neighbours' mean position.
+	/// trigger a flee, seek then pulls toward the neighbours' mean position, and the force turns
+	/// the velocity toward their mean velocity.
 	/// </summary>
 	public virtual void flock(Array characters)
 	{
@@ -122,6 +123,7 @@ public class steeringvehicle : vehicle
 			vector3 /= (float)item;
 			vector2 /= (float)item;
 			seek(vector2);
+			_steeringForce += vector3 - _velocity;
 		}
 	}
 

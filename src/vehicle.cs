@@ -56,10 +56,10 @@ public class vehicle
 
 	public virtual void Move()
 	{
-		_velocity = Vector3.ClampMagnitude(_velocity, _maxspeed);
-		// After clamping the vector is normalized, so per-frame displacement is unit speed times
-		// deltaTime whatever _maxspeed is.
+		// Normalized first and then clamped, so every moving vehicle goes at _maxspeed units a
+		// second.
 		_velocity.Normalize();
+		_velocity = Vector3.ClampMagnitude(_velocity, _maxspeed);
 		Vector3 vector = default(Vector3);
 		vector = _velocity;
 		_position += vector * Time.deltaTime;
@@ -73,48 +73,53 @@ public class vehicle
 		{
 			bounce();
 		}
+		else if (_edgeBehaviour == "wrap")
+		{
+			wrap();
+		}
 	}
 
 	private void bounce()
 	{
 		// On the z edges the z component is scaled by a random factor in [-1, 0], so the rebound
-		// is reversed but weakened; x edges reverse exactly.
-		if (!(thisObj.position.z < 3.2f))
+		// is reversed but weakened; x edges reverse exactly. Only a velocity heading out is
+		// reversed, so one still beyond the edge next frame keeps heading back in.
+		if (!(thisObj.position.z < 3.2f) && _velocity.z > 0f)
 		{
 			_velocity.z *= 0f - UnityEngine.Random.value;
 		}
-		if (!(thisObj.position.z > -3.5f))
+		if (!(thisObj.position.z > -3.5f) && _velocity.z < 0f)
 		{
 			_velocity.z *= 0f - UnityEngine.Random.value;
 		}
-		if (!(thisObj.position.x < 4.9f))
+		if (!(thisObj.position.x < 4.9f) && _velocity.x > 0f)
 		{
 			_velocity.x *= -1f;
 		}
-		if (!(thisObj.position.x > -4.9f))
+		if (!(thisObj.position.x > -4.9f) && _velocity.x < 0f)
 		{
 			_velocity.x *= -1f;
 		}
 	}
 
 	/// <summary>
-	/// Rand holds {-1, -1} here, so each picked factor flips the component.
+	/// Rand holds {-1, -1} here, so each picked factor flips a component that heads out.
 	/// </summary>
 	private void wrap()
 	{
-		if (!(_position.z < 2.7f))
+		if (!(_position.z < 2.7f) && _velocity.z > 0f)
 		{
 			_velocity.z *= (float)Rand[UnityEngine.Random.Range(0, Rand.Length)];
 		}
-		if (!(_position.z > -2.7f))
+		if (!(_position.z > -2.7f) && _velocity.z < 0f)
 		{
 			_velocity.z *= (float)Rand[UnityEngine.Random.Range(0, Rand.Length)];
 		}
-		if (!(_position.x < 4.5f))
+		if (!(_position.x < 4.5f) && _velocity.x > 0f)
 		{
 			_velocity.x *= (float)Rand[UnityEngine.Random.Range(0, Rand.Length)];
 		}
-		if (!(_position.x > -4.5f))
+		if (!(_position.x > -4.5f) && _velocity.x < 0f)
 		{
 			_velocity.x *= (float)Rand[UnityEngine.Random.Range(0, Rand.Length)];
 		}
