@@ -56,6 +56,16 @@ public class ArenaTests
 			g.Run("hold a 800", "hold s 800");
 			p = Game.Player.transform.position;
 			Assert.Equal((-5f, -3.5f), (p.x, p.z));
+			// Faster than 0.1 a frame, going straight from W to S still turns the ship round.
+			Game.Player.GetComponent<playermovement>().speed = 10;
+			Input.SetKey(KeyCode.W, true);
+			g.Run("frames 10");
+			Input.SetKey(KeyCode.W, false);
+			Input.SetKey(KeyCode.S, true);
+			float z = Game.Player.transform.position.z;
+			g.Run("frames 5");
+			Input.SetKey(KeyCode.S, false);
+			Assert.True(Game.Player.transform.position.z < z - 0.5f, "S turned it round: " + Game.Player.transform.position);
 			Assert.Empty(Engine.Errors);
 		}
 		using (var g = Drag("movejoystick", 60))

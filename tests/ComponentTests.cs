@@ -114,6 +114,11 @@ public class ComponentTests
 		Assert.True(ys.Last() < ys.Max() - 50, "the swing did not turn back: " + ys.Last());
 		Near(1, squash.localScale.z, 0.03f);
 		Near(0.7f, squash.localScale.y, 0.02f);
+		// A slow swing that starts at zero turns out of the band instead of shaking in it.
+		var slow = With<Square_childRotate>("slowswing");
+		slow.speed = 12;
+		g.Run("frames 60");
+		Assert.InRange(slow.transform.eulerAngles.y, 60, 80);
 	});
 
 	[Fact]
@@ -344,7 +349,8 @@ public class ComponentTests
 		var boid = Named("boid(Clone)").Single().transform;
 		float before = Vector3.Distance(boid.position, f.target.position);
 		g.Run("frames 60");
-		Near(1, before - Vector3.Distance(boid.position, f.target.position), 0.05f);
+		// At its top speed, the vehicle's own 0.05 units a second.
+		Near(0.05f, before - Vector3.Distance(boid.position, f.target.position), 0.0025f);
 	});
 
 	[Fact]
@@ -352,6 +358,7 @@ public class ComponentTests
 	{
 		var floor = Obj("arena").AddComponent<BoxCollider>();
 		floor.size = new Vector3(10, 1, 6);
+		floor.gameObject.AddComponent<BaseProperty>();
 		Obj("ship").tag = "Player";
 		gamemanager.CurrentState = (int)GameState.RUNNING;
 		var fleet = Engine.Prefab("fleet");
@@ -368,8 +375,19 @@ public class ComponentTests
 		var before = ships.Select(t => t.position.magnitude).ToArray();
 		Assert.All(before, r => Assert.InRange(r, 2.4f, 5.5f));
 		g.Run("frames 60");
-		// At most 1 unit a second; the starship's seek at its low top speed only moves every other frame.
-		for (int i = 0; i < 2; i++) Assert.InRange(before[i] - ships[i].position.magnitude, 0.4f, 1.02f);
+		// Each at its top speed, the starship's 0.02 and the swarm's moveSpeed 0.05 units a second.
+		var top = new[] { 0.02f, 0.05f };
+		for (int i = 0; i < 2; i++) Assert.InRange(before[i] - ships[i].position.magnitude, top[i] * 0.9f, top[i] * 1.02f);
+		// With a shot on the field the starship flees from where the shot will be: one at (2, -2)
+		// sends a ship at the middle toward -x and +z.
+		var shot = Obj("shot", 2);
+		shot.transform.position = new Vector3(2, 0, -2);
+		shot.tag = "Bullets";
+		shot.AddComponent<Rigidbody>();
+		var ship = (vehicle)GameObject.Find("fleet(Clone)").GetComponent<starship>().Vehicles[0];
+		ship._position = ship._velocity = Vector3.zero;
+		g.Run("frames 1");
+		Assert.True(ship._velocity.x < 0 && ship._velocity.z > 0, "fled toward -x +z: " + ship._velocity);
 	});
 
 	[Fact]
@@ -383,6 +401,22 @@ public class ComponentTests
 		g.Run("frames 45");
 		Near(0.75f, enemy.transform.position.x);
 		Near(600 - 360, blade.eulerAngles.y, 0.5f);
+		// Among enemies tagged Enemy, one close by makes it avoid, whatever the list holds after
+		// it, and a destroyed one no longer does.
+		Func<float, E_Triangle> tagged = z =>
+		{
+			var other = Obj("triangleenemy", -2);
+			other.transform.position = new Vector3(-2, 0, z);
+			Obj("triangle").transform.parent = other.transform;
+			other.tag = "Enemy";
+			return other.AddComponent<E_Triangle>();
+		};
+		E_Triangle a = tagged(1), b = tagged(1.1f), far = tagged(-3);
+		g.Run("frames 1");
+		Assert.Equal((1, 0), (a.state, far.state));
+		Object.Destroy(b.gameObject);
+		g.Run("frames 2");
+		Assert.Equal(0, a.state);
 	});
 
 	[Fact]

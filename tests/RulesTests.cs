@@ -175,6 +175,23 @@ public class RulesTests
 		Assert.Equal("triangleboss(Clone)", round());
 	});
 
+	// ---- the vehicles ----
+
+	[Fact]
+	public void Wave_enemies_made_past_the_top_edge_heading_out_turn_back_into_the_arena() => Arena(g =>
+	{
+		// A square bounces in vehicle, a circle in specialvehicle.
+		GameObject.Find("1_square_enimy").GetComponent<squareEnimy>().create(new Vector3(0, 0, 3.3f));
+		var square = (vehicle)squareEnimy.Vehicles[0];
+		var circles = GameObject.Find("3_circle_enimy").GetComponent<circleEnimy>();
+		circles.create(new Vector3(2, 0, 3.3f));
+		var circle = (specialvehicle)circles.Vehicles[0];
+		square._velocity = circle._velocity = Vector3.forward;
+		g.Run("frames 60");
+		Assert.True(square._position.z < 3f, "the square came back in: " + square._position);
+		Assert.True(circle._position.z < 3f && circle.thisObj.position.z < 3f, "the circle came back in: " + circle._position);
+	}, true);
+
 	// ---- the life scripts ----
 
 	/// <summary>Shoots it one hit a frame down to 1 life: the bar in tenths after each hit, and
