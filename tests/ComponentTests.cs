@@ -380,7 +380,7 @@ public class ComponentTests
 		for (int i = 0; i < 2; i++) Assert.InRange(before[i] - ships[i].position.magnitude, top[i] * 0.9f, top[i] * 1.02f);
 		// With a shot on the field the starship flees from where the shot will be: one at (2, -2)
 		// sends a ship at the middle toward -x and +z.
-		var shot = Obj("shot", 2);
+		var shot = Obj("shot");
 		shot.transform.position = new Vector3(2, 0, -2);
 		shot.tag = "Bullets";
 		shot.AddComponent<Rigidbody>();
@@ -405,7 +405,7 @@ public class ComponentTests
 		// it, and a destroyed one no longer does.
 		Func<float, E_Triangle> tagged = z =>
 		{
-			var other = Obj("triangleenemy", -2);
+			var other = Obj("triangleenemy");
 			other.transform.position = new Vector3(-2, 0, z);
 			Obj("triangle").transform.parent = other.transform;
 			other.tag = "Enemy";
