@@ -1,4 +1,4 @@
-// Level 1, the arena: jobs G1 to G13, each through the start's own arena and a player's commands.
+// Level 1, the arena: each job through the start's own arena and a player's commands.
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -22,7 +22,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G1_a_game_starts_with_lives_bombs_help_the_shop_weapons_and_the_high_score_posted()
+	public void A_game_starts_with_lives_bombs_help_the_shop_weapons_and_the_high_score_posted()
 	{
 		using (var g = Game.Arena(("PHSR", 500), ("RBW", 1)))
 		{
@@ -37,7 +37,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G2_the_ship_moves_stays_inside_faces_its_way_and_shows_the_chosen_skin()
+	public void The_ship_moves_stays_inside_faces_its_way_and_shows_the_chosen_skin()
 	{
 		using (var g = Game.Arena(("lstactship", "Furball"), ("PPG", 1)))
 		{
@@ -73,7 +73,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G3_arrows_aim_and_fire_the_weapons_pattern_and_shots_vanish_off_the_arena()
+	public void Arrows_aim_and_fire_the_weapons_pattern_and_shots_vanish_off_the_arena()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
@@ -97,7 +97,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G4_waves_of_each_kind_then_a_boss_then_dots_and_special_enemies_in_time()
+	public void Waves_of_each_kind_then_a_boss_then_dots_and_special_enemies_in_time()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
@@ -123,7 +123,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G5_a_hit_kills_with_particles_and_points_times_the_multiplier()
+	public void A_hit_kills_with_particles_and_points_times_the_multiplier()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
@@ -146,7 +146,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G6_a_new_weapon_a_life_and_a_bomb_as_the_score_passes_their_marks()
+	public void A_new_weapon_a_life_and_a_bomb_as_the_score_passes_their_marks()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
@@ -167,7 +167,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G7_a_bomb_clears_the_field_hurts_bosses_and_shakes_the_camera_but_not_while_firing_empty_or_too_soon()
+	public void A_bomb_clears_the_field_hurts_bosses_and_shakes_the_camera_but_not_while_firing_empty_or_too_soon()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
@@ -200,7 +200,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G7_a_double_tap_on_the_bomb_button_drops_a_bomb()
+	public void A_double_tap_on_the_bomb_button_drops_a_bomb()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
@@ -215,7 +215,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G8_touching_an_enemy_costs_a_life_clears_the_field_and_the_ship_returns_shielded()
+	public void Touching_an_enemy_costs_a_life_clears_the_field_and_the_ship_returns_shielded()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
@@ -251,7 +251,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G9_a_black_hole_shakes_when_full_and_bursts_into_20_red_orbs()
+	public void A_black_hole_shakes_when_full_and_bursts_into_20_red_orbs()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
@@ -269,7 +269,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G9_a_black_hole_swallows_the_ship()
+	public void A_black_hole_swallows_the_ship()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
@@ -285,7 +285,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G10_pause_stops_time_and_hides_the_joystick_then_resume_restart_and_quit()
+	public void Pause_stops_time_and_hides_the_joystick_then_resume_restart_and_quit()
 	{
 		using (var g = Game.Arena(("PPG", 1)))
 		{
@@ -326,7 +326,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G11_game_over_pays_coins_counts_the_game_saves_and_posts_the_score_and_offers_its_buttons()
+	public void Game_over_pays_coins_counts_the_game_saves_and_posts_the_score_and_offers_its_buttons()
 	{
 		using (var g = LastLife())
 		{
@@ -360,7 +360,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G12_the_hud_draws_score_lives_bombs_and_high_score_in_digits_per_layout()
+	public void The_hud_draws_score_lives_bombs_and_high_score_in_digits_per_layout()
 	{
 		using (var g = Game.Arena(("PPG", 1), ("PHSR", 42)))
 		{
@@ -382,7 +382,7 @@ public class ArenaTests
 	}
 
 	[Fact]
-	public void G13_quitting_mid_game_saves_and_posts_a_new_high_score_and_the_menu_saves_the_ship()
+	public void Quitting_mid_game_saves_and_posts_a_new_high_score_and_the_menu_saves_the_ship()
 	{
 		using (var g = Game.Arena(("PPG", 1), ("PHSR", 100)))
 		{

@@ -1,4 +1,4 @@
-// Components that any level may hold: jobs O1 (effects), O2 (small screens) and O3 (movers). No
+// Components that any level may hold: effects, small screens and movers. No
 // level holds them yet, so each goes on an object of its own beside the live menu level.
 using System;
 using System.Collections.Generic;
@@ -41,10 +41,10 @@ public class ComponentTests
 	}
 	static void Near(float expected, float actual, float tolerance = 0.01f) { Assert.InRange(actual, expected - tolerance, expected + tolerance); }
 
-	// ---- O1 effects ----
+	// ---- Effects ----
 
 	[Fact]
-	public void O1_ColorBlinker_turns_blue_after_a_tenth_then_follows_its_flag_every_3_s() => Live(g =>
+	public void ColorBlinker_turns_blue_after_a_tenth_then_follows_its_flag_every_3_s() => Live(g =>
 	{
 		var blinker = With<ColorBlinker>("blinker");
 		var mat = blinker.gameObject.AddComponent<Renderer>().material;
@@ -58,7 +58,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O1_medusa_bosses_sway_and_flash_and_lose_life_when_shot() => Live(g =>
+	public void Medusa_bosses_sway_and_flash_and_lose_life_when_shot() => Live(g =>
 	{
 		var big = Body("bigmedusa", 0).AddComponent<PingPongRotation>();
 		var small = Body("smallmedusa", 10).AddComponent<smallmedusacenterrotation>();
@@ -91,7 +91,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O1_spinners_turn_and_the_square_boss_squashes_axis_by_axis() => Live(g =>
+	public void Spinners_turn_and_the_square_boss_squashes_axis_by_axis() => Live(g =>
 	{
 		var boss = With<TriangleBoss_rotate>("triangleboss").transform;
 		var blade = With<triangle_childRotate>("blade").transform;
@@ -122,7 +122,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O1_tile_animations_step_cell_by_cell_through_the_sheet_from_its_top_row() => Live(g =>
+	public void Tile_animations_step_cell_by_cell_through_the_sheet_from_its_top_row() => Live(g =>
 	{
 		var mats = new List<Material>();
 		foreach (var c in new Component[] { With<Tileanimation>("tiles"), With<newtileAnimation>("newtiles") })
@@ -154,7 +154,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O1_blasts_grow_fade_and_vanish_a_bomb_clears_enemies_and_scale_onstart_grows_to_1() => Live(g =>
+	public void Blasts_grow_fade_and_vanish_a_bomb_clears_enemies_and_scale_onstart_grows_to_1() => Live(g =>
 	{
 		var boss = Body("bossblast", 0).AddComponent<bossexplottion>();
 		var bombBody = Body("bomb", 20);
@@ -190,7 +190,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O1_TimedDestroy_and_destroysound_remove_their_object_after_1_5_s() => Live(g =>
+	public void TimedDestroy_and_destroysound_remove_their_object_after_1_5_s() => Live(g =>
 	{
 		var objects = new[] { With<TimedDestroy>("spark").gameObject, With<destroysound>("sound").gameObject };
 		g.Run("frames 80");
@@ -214,7 +214,7 @@ public class ComponentTests
 	}
 
 	[Fact]
-	public void O1_background_joystick_and_notice_layouts_follow_the_screen_size() => Live(g =>
+	public void Background_joystick_and_notice_layouts_follow_the_screen_size() => Live(g =>
 	{
 		var low = With<loadbg>("bg").gameObject.AddComponent<Renderer>().material;
 		var joy = Placed<joystickpositionmanger>();
@@ -233,7 +233,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O1_flashingtext_shows_a_notice_fades_it_and_resets_after_2_s() => Live(g =>
+	public void flashingtext_shows_a_notice_fades_it_and_resets_after_2_s() => Live(g =>
 	{
 		var text = With<flashingtext>("notice");
 		text.gameObject.AddComponent<GUITexture>();
@@ -249,7 +249,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O1_Playsound_plays_the_clip_named_by_the_message() => Live(g =>
+	public void Playsound_plays_the_clip_named_by_the_message() => Live(g =>
 	{
 		var player = With<Playsound>("speaker");
 		var source = player.gameObject.AddComponent<AudioSource>();
@@ -261,10 +261,10 @@ public class ComponentTests
 		Assert.Equal("boom", source.clip.name);
 	});
 
-	// ---- O2 small screens ----
+	// ---- Small screens ----
 
 	[Fact]
-	public void O2_Gui_posts_the_typed_name_and_score_to_the_server() => Live(g =>
+	public void Gui_posts_the_typed_name_and_score_to_the_server() => Live(g =>
 	{
 		With<Gui>("poster");
 		g.Run("frames 1", "type Bob", "click 75 125");
@@ -272,7 +272,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O2_Guitext_puts_back_the_front_window_where_the_two_overlap() => Live(g =>
+	public void Guitext_puts_back_the_front_window_where_the_two_overlap() => Live(g =>
 	{
 		With<Guitext>("windows");
 		g.Run("frames 1");
@@ -286,7 +286,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O2_window_popup_goes_when_OK_is_clicked() => Live(g =>
+	public void window_popup_goes_when_OK_is_clicked() => Live(g =>
 	{
 		var popup = With<window>("popup");
 		popup.style = new GUIStyle("popupstyle");
@@ -301,7 +301,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O2_gui_stretches_the_menu_background_over_the_screen() => Live(g =>
+	public void gui_stretches_the_menu_background_over_the_screen() => Live(g =>
 	{
 		With<gui>("menubackground").drawMenu = Parts.Tex("drawMenu");
 		g.Run("frames 1");
@@ -309,7 +309,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O2_destroy_reset_button_replaces_the_orb() => Live(g =>
+	public void destroy_reset_button_replaces_the_orb() => Live(g =>
 	{
 		With<destroy>("reset").pre = Engine.Prefab("redorbs").transform;
 		g.Run("frames 2");
@@ -320,10 +320,10 @@ public class ComponentTests
 		Assert.Equal(Vector3.zero, second.transform.position);
 	});
 
-	// ---- O3 movers ----
+	// ---- Movers ----
 
 	[Fact]
-	public void O3_CircleSpawner_places_its_copies_evenly_on_a_circle() => Live(g =>
+	public void CircleSpawner_places_its_copies_evenly_on_a_circle() => Live(g =>
 	{
 		var spawner = With<CircleSpawner>("spawner");
 		spawner.prefab = Engine.Prefab("dot");
@@ -340,7 +340,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O3_flock_key_2_adds_a_seeker_that_closes_in_on_the_target() => Live(g =>
+	public void flock_key_2_adds_a_seeker_that_closes_in_on_the_target() => Live(g =>
 	{
 		var f = With<flock>("flock");
 		f.pref = Engine.Prefab("boid").transform;
@@ -354,7 +354,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O3_starship_on_space_and_dummystarship_on_R_spawn_at_the_edge_and_close_in_on_the_player() => Live(g =>
+	public void starship_on_space_and_dummystarship_on_R_spawn_at_the_edge_and_close_in_on_the_player() => Live(g =>
 	{
 		var floor = Obj("arena").AddComponent<BoxCollider>();
 		floor.size = new Vector3(10, 1, 6);
@@ -391,7 +391,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O3_E_Triangle_walks_to_the_player_spinning_its_triangle() => Live(g =>
+	public void E_Triangle_walks_to_the_player_spinning_its_triangle() => Live(g =>
 	{
 		var enemy = Obj("triangleenemy");
 		var blade = Obj("triangle").transform;
@@ -420,7 +420,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O3_E_square_bounces_off_the_left_edge() => Live(g =>
+	public void E_square_bounces_off_the_left_edge() => Live(g =>
 	{
 		var square = With<E_square>("square", -4.25f).transform;
 		g.Run("frames 20");
@@ -429,7 +429,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O3_move_walks_with_W_and_D_at_10_units_a_second() => Live(g =>
+	public void move_walks_with_W_and_D_at_10_units_a_second() => Live(g =>
 	{
 		var walker = With<move>("walker").transform;
 		g.Run("hold w 30", "hold d 6");
@@ -442,7 +442,7 @@ public class ComponentTests
 	}
 
 	[Fact]
-	public void O3_Dummy1_patrols_and_Dummy2_broadcasts_its_Sphere_collision_to_it() => Live(g =>
+	public void Dummy1_patrols_and_Dummy2_broadcasts_its_Sphere_collision_to_it() => Live(g =>
 	{
 		var wall = Obj("Wall", 3);
 		wall.AddComponent<BoxCollider>();
@@ -465,7 +465,7 @@ public class ComponentTests
 	});
 
 	[Fact]
-	public void O3_mesage_records_fire_and_notfire() => Live(g =>
+	public void mesage_records_fire_and_notfire() => Live(g =>
 	{
 		var m = With<mesage>("gun");
 		m.SendMessage("fire");

@@ -1,4 +1,4 @@
-// Level 0, the menu: jobs M1 to M8, and the shop's and the high-score client's rules.
+// Level 0, the menu: each job, and the shop's and the high-score client's rules.
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -10,7 +10,7 @@ public class MenuTests
 	static T Menu<T>() where T : Component { return GameObject.Find("MenuManager").GetComponent<T>(); }
 
 	[Fact]
-	public void M1_login_refuses_an_empty_name_then_keeps_an_accepted_one()
+	public void Login_refuses_an_empty_name_then_keeps_an_accepted_one()
 	{
 		using (var g = new Game())
 		{
@@ -27,7 +27,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M2_title_buttons_escape_and_sound_toggle()
+	public void Title_buttons_escape_and_sound_toggle()
 	{
 		using (var g = new Game(Alice))
 		{
@@ -54,7 +54,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M2_escape_on_the_title_quits()
+	public void Escape_on_the_title_quits()
 	{
 		using (var g = new Game(Alice))
 		{
@@ -64,7 +64,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M3_high_scores_come_from_the_server_best_first_and_a_drag_scrolls_with_inertia()
+	public void High_scores_come_from_the_server_best_first_and_a_drag_scrolls_with_inertia()
 	{
 		using (var g = new Game(new[] { Alice }, ("Bob", 500), ("Carol", 9000), ("Alice", 700)))
 		{
@@ -82,7 +82,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M4_stats_show_name_high_score_achievements_games_and_ticks()
+	public void Stats_show_name_high_score_achievements_games_and_ticks()
 	{
 		using (var g = new Game(Alice, ("PHSR", 1234), ("PPG", 100), ("ULKSHP", 1)))
 		{
@@ -98,7 +98,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M5_characters_buy_choose_and_the_choice_comes_back()
+	public void Shop_characters_buy_choose_and_the_choice_comes_back()
 	{
 		using (var g = new Game(Alice, ("Player coins", 600)))
 		{
@@ -130,7 +130,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M6_weapons_bought_switched_and_kept_for_the_next_game()
+	public void Shop_weapons_bought_switched_and_kept_for_the_next_game()
 	{
 		using (var g = new Game(Alice, ("Player coins", 20000)))
 		{
@@ -149,7 +149,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M7_coin_packs_go_unpaid_and_remove_ads_costs_1000()
+	public void Coin_packs_go_unpaid_and_remove_ads_costs_1000()
 	{
 		using (var g = new Game(Alice, ("Player coins", 1500)))
 		{
@@ -176,7 +176,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M7_remove_ads_without_enough_coins_asks_for_the_offer()
+	public void Remove_ads_without_enough_coins_asks_for_the_offer()
 	{
 		using (var g = new Game(Alice, ("Player coins", 999)))
 		{
@@ -203,7 +203,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void M8_older_shop_panel_tabs_unlocks_and_store_replies()
+	public void Older_shop_panel_tabs_unlocks_and_store_replies()
 	{
 		using (var g = new Game(Alice, ("Player coins", 500)))
 		{

@@ -91,7 +91,7 @@ public class RulesTests
 		g.Run("frames 1");
 		Assert.Equal((3, 3), (gamemanager.Playerlife, gamemanager.Playerbomb));
 		// A jump pays every threshold passed, one a frame: lives at 100000, 200000, 300000 and
-		// 400000, bombs at 150000, 300000 and 450000 (G6 checks the single steps and notices).
+		// 400000, bombs at 150000, 300000 and 450000 (the arena test of rewards checks the single steps and notices).
 		gamemanager.playerScore = 450001;
 		g.Run("frames 5");
 		Assert.Equal((7, 6), (gamemanager.Playerlife, gamemanager.Playerbomb));
