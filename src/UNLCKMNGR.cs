@@ -1049,7 +1049,7 @@ public class UNLCKMNGR : MonoBehaviour
 		Rect screenRect = default(Rect);
 		for (int num = array.Length - 1; num >= 0; num--)
 		{
-			int index = int.Parse((string)Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, (object)array[num]));
+			int index = int.Parse(string.Empty + array[num]);
 			width = vector.x - (float)this.numTextures[index].width * this.sizeScale;
 			height = vector.y - (float)this.numTextures[index].height * this.sizeScale;
 			screenRect = new Rect(width, height, (float)this.numTextures[index].width * this.sizeScale, (float)this.numTextures[index].height * this.sizeScale);

@@ -105,7 +105,7 @@ public class blackholelife : UnityEngine.MonoBehaviour
 		// about to burst.
 		if (this.Totallife >= 45)
 		{
-			this.blackholeshake.transform.position = new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x + this.shake[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.shake))], 0, ((UnityEngine.Component)this).transform.position.z);
+			this.blackholeshake.transform.position = new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x + this.shake[UnityEngine.Random.Range(0, this.shake.Length)], 0, ((UnityEngine.Component)this).transform.position.z);
 		}
 		// Each 2 life is one tenth of bar width; at 20 or more no branch matches and the width
 		// stays as it was.

@@ -1,5 +1,5 @@
-// Stand-in for two runtime libraries of the engine's script languages, which are not served on
-// NuGet: UnityScript's dynamic Array with its length helper, and Boo's string addition.
+// Stand-in for the runtime library of one of the engine's script languages, which is not served on
+// NuGet: UnityScript's dynamic Array.
 using System;
 using System.Collections;
 
@@ -22,19 +22,5 @@ namespace UnityScript.Lang
 			for (int i = 0; i < items.Count; i++) result.SetValue(Convert.ChangeType(items[i], type), i);
 			return result;
 		}
-	}
-
-	public static class Extensions
-	{
-		public static int get_length(System.Array array) { return array.Length; }
-	}
-}
-
-namespace Boo.Lang.Runtime
-{
-	public static class RuntimeServices
-	{
-		/// <summary>Boo's + where one side is a string: the two joined as text.</summary>
-		public static object op_Addition(object a, object b) { return string.Concat(a, b); }
 	}
 }
