@@ -10,7 +10,7 @@ public class PlayerKillZone : MonoBehaviour
   
   public virtual void Start()
   {
-    sphereCollider = (SphereCollider) ((Component) this).gameObject.GetComponent(typeof(SphereCollider));
+    sphereCollider = (SphereCollider) gameObject.GetComponent(typeof(SphereCollider));
     timer = Time.timeSinceLevelLoad;
     return;
   }
@@ -24,15 +24,15 @@ public class PlayerKillZone : MonoBehaviour
     }
     // Uses the radius unscaled and centred on the transform, ignoring the collider's center
     // offset.
-    playerCollider = (Collider[]) Physics.OverlapSphere(((Component) this).transform.position, sphereCollider.radius);
+    playerCollider = Physics.OverlapSphere(transform.position, sphereCollider.radius);
     int index = 0;
     Collider[] colliders = playerCollider;
     int length = colliders.Length;
     for (; (index < length); index++)
     {
-      if (((Component) colliders[index]).gameObject.tag == "Player" && Cankill_Player)
+      if (colliders[index].gameObject.tag == "Player" && Cankill_Player)
       {
-        ((Component) colliders[index]).gameObject.SendMessage("Destroy");
+        colliders[index].gameObject.SendMessage("Destroy");
       }
     }
     return;

@@ -25,7 +25,7 @@ public class SmoothFollowCamera : MonoBehaviour
 	/// </summary>
 	public virtual void LateUpdate ()
 	{
-		if(!(bool) (target))
+		if(!target)
 		{
 			return ;
 		}

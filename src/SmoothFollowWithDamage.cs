@@ -29,7 +29,7 @@ public class SmoothFollowWithDamage : MonoBehaviour
 	/// </summary>
 	public virtual void LateUpdate ()
 	{
-		if(!(bool) (target))
+		if(!target)
 		{
 			return ;
 		}

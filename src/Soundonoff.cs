@@ -6,7 +6,7 @@ public class Soundonoff : UnityEngine.MonoBehaviour
 	public virtual void Start()
 	{
 		bool muteFlag = true;
-		Adiolistner = (UnityEngine.AudioListener)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.AudioListener));
+		Adiolistner = (UnityEngine.AudioListener)GetComponent(typeof(UnityEngine.AudioListener));
 		// A true setting means muted: volume 0 silences every listener globally, since
 		// AudioListener.volume is static.
 		if (MNGRGUI.soundonoff == muteFlag)

@@ -127,8 +127,8 @@ public class UNLCKMNGR : MonoBehaviour
 		this.StarBlasterUnlocked = PlayerPrefs.GetInt("StarBlasterUnlocked");
 		this.PlasmacanonUnlocked = PlayerPrefs.GetInt("PlasmacanonUnlocked");
 		this.Mau5headUnlocked = PlayerPrefs.GetInt("Mau5headUnlocked");
-		this.sw1p = (float)Screen.width / 100f;
-		this.sh1p = (float)Screen.height / 100f;
+		this.sw1p = Screen.width / 100f;
+		this.sh1p = Screen.height / 100f;
 		if (UNLCKMNGR.CurrentScreen == 2)
 		{
 		}
@@ -356,7 +356,7 @@ public class UNLCKMNGR : MonoBehaviour
 		{
 			if (UNLCKMNGR.CurrentScreen == 0)
 			{
-				GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), UNLCKMNGR.drawMenu);
+				GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), UNLCKMNGR.drawMenu);
 				if (GUI.Button(new Rect(this.sw1p * 10.25f, this.sh1p * 50f, this.sw1p * 14.76f, this.sh1p * 7.7f), string.Empty, this.buybuttonstyle))
 				{
 					this.ProductID = "zzz.thousandcoins";
@@ -382,7 +382,7 @@ public class UNLCKMNGR : MonoBehaviour
 			{
 				if (UNLCKMNGR.CharacterPage == 0)
 				{
-					GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), UNLCKMNGR.drawMenu);
+					GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), UNLCKMNGR.drawMenu);
 					if (MNGRGUI.SmallScreen)
 					{
 						if (GUI.Button(new Rect(this.sh1p * 80f, this.sh1p * 90f, this.sw1p * 12f, this.sh1p * 12f), string.Empty, this.chrnextbutton))
@@ -551,7 +551,7 @@ public class UNLCKMNGR : MonoBehaviour
 				}
 				if (UNLCKMNGR.CharacterPage == 1)
 				{
-					GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), UNLCKMNGR.drawMenu);
+					GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), UNLCKMNGR.drawMenu);
 					if (MNGRGUI.SmallScreen)
 					{
 						if (GUI.Button(new Rect(this.sh1p * 53f, this.sh1p * 90f, this.sw1p * 12f, this.sh1p * 12f), string.Empty, this.chrbackbutton))
@@ -750,7 +750,7 @@ public class UNLCKMNGR : MonoBehaviour
 			}
 			else if (UNLCKMNGR.CurrentScreen == 2)
 			{
-				GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), UNLCKMNGR.drawMenu);
+				GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), UNLCKMNGR.drawMenu);
 				if (this.RainbowBlasterUnlocked == 0)
 				{
 					if (GUI.Button(new Rect(this.sw1p * 30f, this.sh1p * 37f, this.sw1p * 11.81f, this.sh1p * 17f), " ", this.unlockNormalstyle))
@@ -886,7 +886,7 @@ public class UNLCKMNGR : MonoBehaviour
 			}
 			else if (UNLCKMNGR.CurrentScreen == 3)
 			{
-				GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), UNLCKMNGR.drawMenu);
+				GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), UNLCKMNGR.drawMenu);
 				if (GUI.Button(new Rect(this.sw1p * 65f, this.sh1p * 64f, this.sw1p * 14.76f, this.sh1p * 7.7f), string.Empty, this.buybuttonstyle))
 				{
 					this.ProductID = "zzz.thousandcoins";
@@ -1050,11 +1050,11 @@ public class UNLCKMNGR : MonoBehaviour
 		for (int num = array.Length - 1; num >= 0; num--)
 		{
 			int index = int.Parse(string.Empty + array[num]);
-			width = vector.x - (float)this.numTextures[index].width * this.sizeScale;
-			height = vector.y - (float)this.numTextures[index].height * this.sizeScale;
-			screenRect = new Rect(width, height, (float)this.numTextures[index].width * this.sizeScale, (float)this.numTextures[index].height * this.sizeScale);
+			width = vector.x - this.numTextures[index].width * this.sizeScale;
+			height = vector.y - this.numTextures[index].height * this.sizeScale;
+			screenRect = new Rect(width, height, this.numTextures[index].width * this.sizeScale, this.numTextures[index].height * this.sizeScale);
 			GUI.DrawTexture(screenRect, this.numTextures[index]);
-			vector.x -= (float)this.numTextures[index].width * this.sizeScale * 0.7f;
+			vector.x -= this.numTextures[index].width * this.sizeScale * 0.7f;
 		}
 	}
 

@@ -142,7 +142,7 @@ public class blackholeenemy : MonoBehaviour
 				break;
 			}
 			// Later spawns get a higher _maxspeed: 0.025, 0.05, 0.075.
-			steeringvehicle._maxspeed = (float)(i + 1) * 0.025f;
+			steeringvehicle._maxspeed = (i + 1) * 0.025f;
 			Vehicles.Push(steeringvehicle);
 		}
 	}

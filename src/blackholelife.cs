@@ -76,36 +76,36 @@ public class blackholelife : UnityEngine.MonoBehaviour
 		}
 		if (this.Totallife <= 0)
 		{
-			UnityEngine.Object.Instantiate(this.blackholedies, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(this.blackholedies, transform.position, transform.rotation);
 			gamemanager.no_killedenemies = checked(gamemanager.no_killedenemies + 1);
 			this.points = checked(this.points * gamemanager.multipliers);
 			// Bonus from swallowed enemies is added unmultiplied, e.g. 100 points at x2 plus 350
 			// eaten gives 550.
 			gamemanager.playerScore = checked(gamemanager.playerScore + (this.points + this.suckingScore));
-			UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject);
-			UnityEngine.Object.Instantiate(this.particle1, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
-			UnityEngine.Object.Instantiate(this.particle2, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
-			UnityEngine.Object.Instantiate(this.spexp, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+			UnityEngine.Object.Instantiate(this.particle1, transform.position, UnityEngine.Quaternion.identity);
+			UnityEngine.Object.Instantiate(this.particle2, transform.position, UnityEngine.Quaternion.identity);
+			UnityEngine.Object.Instantiate(this.spexp, transform.position, transform.rotation);
 		}
 		// Overfed at 50 life, the hole is replaced by a red orb through the redorbs creator, which
 		// must exist under that name.
 		if (this.Totallife >= 50)
 		{
-			this.redorbsScript.createOnPos(((UnityEngine.Component)this).transform.position);
-			UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject);
+			this.redorbsScript.createOnPos(transform.position);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 		// Two bomb hits remove the hole without awarding score.
 		if (this.bomdamage >= 2)
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject);
-			UnityEngine.Object.Instantiate(this.particle2, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
-			UnityEngine.Object.Instantiate(this.spexp, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+			UnityEngine.Object.Instantiate(this.particle2, transform.position, UnityEngine.Quaternion.identity);
+			UnityEngine.Object.Instantiate(this.spexp, transform.position, transform.rotation);
 		}
 		// From 45 life the visual jitters by 0.05 left or right each frame as a warning that it is
 		// about to burst.
 		if (this.Totallife >= 45)
 		{
-			this.blackholeshake.transform.position = new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x + this.shake[UnityEngine.Random.Range(0, this.shake.Length)], 0, ((UnityEngine.Component)this).transform.position.z);
+			this.blackholeshake.transform.position = new UnityEngine.Vector3(transform.position.x + this.shake[UnityEngine.Random.Range(0, this.shake.Length)], 0, transform.position.z);
 		}
 		// Each 2 life is one tenth of bar width; at 20 or more no branch matches and the width
 		// stays as it was.
@@ -171,74 +171,74 @@ public class blackholelife : UnityEngine.MonoBehaviour
 
 	public virtual void OnTriggerEnter(UnityEngine.Collider other)
 	{
-		if (((UnityEngine.Component)other).tag == "Enimy")
+		if (other.tag == "Enimy")
 		{
-			string enemyName = ((UnityEngine.Object)((UnityEngine.Component)other).gameObject).name;
+			string enemyName = other.gameObject.name;
 			if (enemyName == "enemy_square(Clone)")
 			{
 				this.SuckIntoHole(this.enimysquare, other);
-				UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+				UnityEngine.Object.Destroy(other.gameObject);
 				this.suckingScore = checked(this.suckingScore + 25);
 			}
 			else if (enemyName == "enemy_trangle(Clone)")
 			{
 				this.SuckIntoHole(this.enemyTriangle, other);
-				UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+				UnityEngine.Object.Destroy(other.gameObject);
 				this.suckingScore = checked(this.suckingScore + 50);
 			}
 			else if (enemyName == "enemy_circle(Clone)")
 			{
 				this.SuckIntoHole(this.enemycircle, other);
-				UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+				UnityEngine.Object.Destroy(other.gameObject);
 				this.suckingScore = checked(this.suckingScore + 100);
 			}
 			else if (enemyName == "enemy_flower(Clone)")
 			{
 				this.SuckIntoHole(this.enemyflower, other);
-				UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+				UnityEngine.Object.Destroy(other.gameObject);
 				this.suckingScore = checked(this.suckingScore + 300);
 			}
 			else if (enemyName == "enemy_hexagon(Clone)")
 			{
 				this.SuckIntoHole(this.enemyhexagon, other);
-				UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+				UnityEngine.Object.Destroy(other.gameObject);
 				this.suckingScore = checked(this.suckingScore + 500);
 			}
 			else if (enemyName == "enemy_starship(Clone)")
 			{
 				this.SuckIntoHole(this.enemystarship, other);
-				UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+				UnityEngine.Object.Destroy(other.gameObject);
 				this.suckingScore = checked(this.suckingScore + 300);
 			}
 			else if (enemyName == "Redorbs(Clone)")
 			{
 				this.SuckIntoHole(this.redorbs, other);
-				UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+				UnityEngine.Object.Destroy(other.gameObject);
 				this.suckingScore = checked(this.suckingScore + 500);
 			}
 			// Any object tagged Enimy adds 3 life, even if its name matches none of the listed
 			// prefabs.
 			this.Totallife = checked(this.Totallife + 3);
 		}
-		else if (((UnityEngine.Component)other).tag == "Bullets")
+		else if (other.tag == "Bullets")
 		{
 			// Flash the hit texture and swap it back after 0.1 seconds.
 			this.cubecolor.renderer.material.mainTexture = this.textures[1];
 			this.Invoke("ChangeColor", 0.1f);
-			if (((UnityEngine.Object)((UnityEngine.Component)other).gameObject).name != "Mau5headbullet(Clone)")
+			if (other.gameObject.name != "Mau5headbullet(Clone)")
 			{
-				UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+				UnityEngine.Object.Destroy(other.gameObject);
 			}
 			this.Totallife = checked(this.Totallife - 1);
 		}
-		else if (((UnityEngine.Component)other).tag == "dot")
+		else if (other.tag == "dot")
 		{
 			this.SuckIntoHole(this.dot, other);
 			this.suckingScore = checked(this.suckingScore + 150);
 			this.Totallife = checked(this.Totallife + 3);
-			UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 		}
-		else if (((UnityEngine.Component)other).tag == "Player")
+		else if (other.tag == "Player")
 		{
 			this.TrySwallowPlayer(other);
 		}
@@ -249,7 +249,7 @@ public class blackholelife : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerStay(UnityEngine.Collider other)
 	{
-		if (((UnityEngine.Component)other).tag == "Player")
+		if (other.tag == "Player")
 		{
 			this.TrySwallowPlayer(other);
 		}

@@ -5,7 +5,7 @@ public class bomb : UnityEngine.MonoBehaviour
 {
     public virtual void Start()
     {
-        transform.localScale = transform.localScale + new Vector3((float) 0, (float) 0, (float) 0);
+        transform.localScale = transform.localScale + new Vector3(0, 0, 0);
     }
 
     public virtual void Update()

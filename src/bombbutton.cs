@@ -90,7 +90,7 @@ public class bombbutton : UnityEngine.MonoBehaviour
                 y[x].SendMessage("Damage", SendMessageOptions.DontRequireReceiver);
             }
         }
-        Invoke("Continue", (float) 1);
+        Invoke("Continue", 1);
     }
 
     public virtual void Continue()

@@ -11,7 +11,7 @@ public class bossexplottion : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale + new UnityEngine.Vector3((float)0, (float)0, (float)0);
+		transform.localScale = transform.localScale + new UnityEngine.Vector3(0, 0, 0);
 	}
 
 	/// <summary>
@@ -21,17 +21,17 @@ public class bossexplottion : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// The material colour needs a shader with alpha for the fade to show.
-		if (!(((UnityEngine.Component)this).transform.localScale.x >= this.radius))
+		if (!(transform.localScale.x >= this.radius))
 		{
-			((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale + new UnityEngine.Vector3(this.speed * UnityEngine.Time.deltaTime, this.speed * UnityEngine.Time.deltaTime, this.speed * UnityEngine.Time.deltaTime);
-			float alpha = ((UnityEngine.Component)this).renderer.material.color.a - this.Alpha * UnityEngine.Time.deltaTime;
-			UnityEngine.Color color = ((UnityEngine.Component)this).renderer.material.color;
+			transform.localScale = transform.localScale + new UnityEngine.Vector3(this.speed * UnityEngine.Time.deltaTime, this.speed * UnityEngine.Time.deltaTime, this.speed * UnityEngine.Time.deltaTime);
+			float alpha = renderer.material.color.a - this.Alpha * UnityEngine.Time.deltaTime;
+			UnityEngine.Color color = renderer.material.color;
 			color.a = alpha;
-			((UnityEngine.Component)this).renderer.material.color = color;
+			renderer.material.color = color;
 		}
 		else
 		{
-			UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 }

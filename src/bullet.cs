@@ -124,53 +124,53 @@ public class bullet : MonoBehaviour
     {
         // The sound copy is spawned before any bullet, so if a bullet prefab field is unassigned,
         // Instantiate throws after the sound has already started.
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
+        Rigidbody obj = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         // Velocities are given in the shooter's local space and turned into world space, so the
         // pattern follows the ship's facing. A sideways component of 0.4 against a speed of 10
         // splits the pair by about 2.3 degrees each way, since atan(0.4/10) ≈ 2.3°.
         obj.velocity = transform.TransformDirection(new Vector3(0.4f, 0f, speed));
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Rigidbody obj2 = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         obj2.velocity = transform.TransformDirection(new Vector3(-0.4f, 0f, speed));
     }
 
     public virtual void NormalFastbullet()
     {
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
         // Same as Normalbullet plus a third shot straight down the ship's forward axis.
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Rigidbody obj = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         obj.velocity = transform.TransformDirection(new Vector3(0.4f, 0f, speed));
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Rigidbody obj2 = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         obj2.velocity = transform.TransformDirection(new Vector3(-0.4f, 0f, speed));
-        Rigidbody obj3 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Rigidbody obj3 = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         obj3.velocity = transform.TransformDirection(new Vector3(0f, 0f, speed));
     }
 
     public virtual void Largebullet()
     {
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)largebullet, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
+        Rigidbody obj = (Rigidbody)Instantiate(largebullet, transform.position, transform.rotation);
         obj.velocity = transform.TransformDirection(new Vector3(0.4f, 0f, speed));
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)largebullet, transform.position, transform.rotation);
+        Rigidbody obj2 = (Rigidbody)Instantiate(largebullet, transform.position, transform.rotation);
         obj2.velocity = transform.TransformDirection(new Vector3(-0.4f, 0f, speed));
     }
 
     public virtual void LargeFastbullet()
     {
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
         // Same as Largebullet plus a centre shot.
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)largebullet, transform.position, transform.rotation);
+        Rigidbody obj = (Rigidbody)Instantiate(largebullet, transform.position, transform.rotation);
         obj.velocity = transform.TransformDirection(new Vector3(0.4f, 0f, speed));
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)largebullet, transform.position, transform.rotation);
+        Rigidbody obj2 = (Rigidbody)Instantiate(largebullet, transform.position, transform.rotation);
         obj2.velocity = transform.TransformDirection(new Vector3(-0.4f, 0f, speed));
-        Rigidbody obj3 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)largebullet, transform.position, transform.rotation);
+        Rigidbody obj3 = (Rigidbody)Instantiate(largebullet, transform.position, transform.rotation);
         obj3.velocity = transform.TransformDirection(new Vector3(0f, 0f, speed));
     }
 
     public virtual void BackwardNormalbullet()
     {
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)backWordNormalbullet, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
+        Rigidbody obj = (Rigidbody)Instantiate(backWordNormalbullet, transform.position, transform.rotation);
         // A single shot straight behind the ship, in the ship's local space.
         obj.velocity = transform.TransformDirection(new Vector3(0f, 0f, 0f - speed));
     }
@@ -180,36 +180,36 @@ public class bullet : MonoBehaviour
     /// </summary>
     public virtual void BackwardFastbullet()
     {
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)backWordNormalbullet, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
+        Rigidbody obj = (Rigidbody)Instantiate(backWordNormalbullet, transform.position, transform.rotation);
         obj.velocity = transform.TransformDirection(new Vector3(0.4f, 0f, 0f - speed));
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)backWordNormalbullet, transform.position, transform.rotation);
+        Rigidbody obj2 = (Rigidbody)Instantiate(backWordNormalbullet, transform.position, transform.rotation);
         obj2.velocity = transform.TransformDirection(new Vector3(-0.4f, 0f, 0f - speed));
     }
 
     public virtual void Guidedbullet()
     {
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
+        Rigidbody obj = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         obj.velocity = transform.TransformDirection(new Vector3(0.4f, 0f, speed));
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Rigidbody obj2 = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         obj2.velocity = transform.TransformDirection(new Vector3(-0.4f, 0f, speed));
         // No velocity is assigned to either guided bullet here. Any movement they have must come
         // from the prefabs themselves.
-        Rigidbody rigidbody = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)GuidedBullet1, transform.position, transform.rotation);
-        Rigidbody rigidbody2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)GuidedBullet2, transform.position, transform.rotation);
+        Rigidbody rigidbody = (Rigidbody)Instantiate(GuidedBullet1, transform.position, transform.rotation);
+        Rigidbody rigidbody2 = (Rigidbody)Instantiate(GuidedBullet2, transform.position, transform.rotation);
     }
 
     public virtual void Diagonalbullet()
     {
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
+        Rigidbody obj = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         // The inner pair uses half the usual sideways offset, 0.2 instead of 0.4, so with speed 10
         // it spreads about 1.1 degrees each way.
         obj.velocity = transform.TransformDirection(new Vector3(0.2f, 0f, speed));
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Rigidbody obj2 = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         obj2.velocity = transform.TransformDirection(new Vector3(-0.2f, 0f, speed));
-        Rigidbody rigidbody = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Rigidbody rigidbody = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         // transform.rotation.y is the y component of a quaternion, which lies in -1..1. It is not
         // an angle, so the added turn is about 20 degrees plus at most one degree.
         rigidbody.transform.Rotate(0, transform.rotation.y + 20f, 0f);
@@ -217,147 +217,147 @@ public class bullet : MonoBehaviour
         // above changes only how the bullet is oriented, not where it flies. With speed 10, an x
         // of 5.5 gives about 29 degrees off the forward axis.
         rigidbody.velocity = transform.TransformDirection(new Vector3(5.5f, 0f, speed));
-        Rigidbody rigidbody2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Rigidbody rigidbody2 = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         rigidbody2.transform.Rotate(0, transform.rotation.y + 20f, 0f);
         rigidbody2.velocity = transform.TransformDirection(new Vector3(5f, 0f, speed));
-        Rigidbody rigidbody3 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Rigidbody rigidbody3 = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         // This is the mirror of the right-hand pair: a negative turn and a negative sideways
         // component.
         rigidbody3.transform.Rotate(0, transform.rotation.y - 20f, 0f);
         rigidbody3.velocity = transform.TransformDirection(new Vector3(-5f, 0f, speed));
-        Rigidbody rigidbody4 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Rigidbody rigidbody4 = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         rigidbody4.transform.Rotate(0, transform.rotation.y - 20f, 0f);
         rigidbody4.velocity = transform.TransformDirection(new Vector3(-5.5f, 0f, speed));
     }
 
     public virtual void Rainbowblaster()
     {
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)RainbowBulletpurple, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
+        Rigidbody obj = (Rigidbody)Instantiate(RainbowBulletpurple, transform.position, transform.rotation);
         obj.velocity = transform.TransformDirection(new Vector3(0.4f, 0f, speed));
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)RainbowBulletpink, transform.position, transform.rotation);
+        Rigidbody obj2 = (Rigidbody)Instantiate(RainbowBulletpink, transform.position, transform.rotation);
         obj2.velocity = transform.TransformDirection(new Vector3(-0.4f, 0f, speed));
         // The blue, lime and white bullets get no velocity here, so they rely on their prefabs to
         // move. Only the purple and pink pair is launched from this method.
-        Rigidbody rigidbody = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)RainbowBulletBlue, transform.position, transform.rotation);
-        Rigidbody rigidbody2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)RainbowBulletlime, transform.position, transform.rotation);
-        Rigidbody rigidbody3 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)RainbowBulletwhite, transform.position, transform.rotation);
+        Rigidbody rigidbody = (Rigidbody)Instantiate(RainbowBulletBlue, transform.position, transform.rotation);
+        Rigidbody rigidbody2 = (Rigidbody)Instantiate(RainbowBulletlime, transform.position, transform.rotation);
+        Rigidbody rigidbody3 = (Rigidbody)Instantiate(RainbowBulletwhite, transform.position, transform.rotation);
     }
 
     public virtual void Starblaster()
     {
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
         // Unlike the other patterns, the star burst spawns with Quaternion.identity and sets
         // world-space velocities directly. Its twenty shots point the same way whatever the ship's
         // rotation.
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj.transform.Rotate(0f, 90f, 0f);
         obj.velocity = new Vector3(speed, 0f, 0f);
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj2 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj2.transform.Rotate(0f, 90f, 0f);
         obj2.velocity = new Vector3(speed, 0f, 0.4f);
-        Rigidbody obj3 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj3 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj3.transform.Rotate(0f, 90f, 0f);
         obj3.velocity = new Vector3(speed, 0f, 0f - 0.4f);
-        Rigidbody obj4 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj4 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj4.transform.Rotate(0f, -90f, 0f);
         obj4.velocity = new Vector3(0f - speed, 0f, 0f);
-        Rigidbody obj5 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj5 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj5.transform.Rotate(0f, -90f, 0f);
         obj5.velocity = new Vector3(0f - speed, 0f, 0.4f);
-        Rigidbody obj6 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj6 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj6.transform.Rotate(0f, -90f, 0f);
         obj6.velocity = new Vector3(0f - speed, 0f, 0f - 0.4f);
-        Rigidbody obj7 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj7 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj7.transform.Rotate(0f, 0f, 0f);
         obj7.velocity = new Vector3(0f, 0f, speed);
-        Rigidbody obj8 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj8 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj8.transform.Rotate(0f, 0f, 0f);
         obj8.velocity = new Vector3(0.4f, 0f, speed);
-        Rigidbody obj9 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj9 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj9.transform.Rotate(0f, 0f, 0f);
         obj9.velocity = new Vector3(0f - 0.4f, 0f, speed);
-        Rigidbody obj10 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj10 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj10.transform.Rotate(0f, 180f, 0f);
         obj10.velocity = new Vector3(0f, 0f, 0f - speed);
-        Rigidbody obj11 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj11 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj11.transform.Rotate(0f, 180f, 0f);
         obj11.velocity = new Vector3(0.4f, 0f, 0f - speed);
-        Rigidbody obj12 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj12 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj12.transform.Rotate(0f, 180f, 0f);
         obj12.velocity = new Vector3(0f - 0.4f, 0f, 0f - speed);
-        Rigidbody obj13 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj13 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj13.transform.Rotate(0f, 45f, 0f);
         // The diagonals use speed on both axes, so they travel faster than the straight shots.
         // With speed 10, (10, 0, 9.5) has a length of about 13.8 against 10 for an axis-aligned
         // shot.
         obj13.velocity = new Vector3(speed, 0f, speed - 0.5f);
-        Rigidbody obj14 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj14 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj14.transform.Rotate(0f, 45f, 0f);
         obj14.velocity = new Vector3(speed, 0f, speed + 0.5f);
-        Rigidbody obj15 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj15 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj15.transform.Rotate(0f, -45f, 0f);
         obj15.velocity = new Vector3(0f - speed, 0f, speed - 0.5f);
-        Rigidbody obj16 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj16 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj16.transform.Rotate(0f, -45f, 0f);
         obj16.velocity = new Vector3(0f - speed, 0f, speed + 0.5f);
-        Rigidbody obj17 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj17 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj17.transform.Rotate(0f, 135f, 0f);
         obj17.velocity = new Vector3(speed, 0f, 0f - (speed - 0.5f));
-        Rigidbody obj18 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj18 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj18.transform.Rotate(0f, 135f, 0f);
         obj18.velocity = new Vector3(speed, 0f, 0f - (speed + 0.5f));
-        Rigidbody obj19 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj19 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj19.transform.Rotate(0f, -135f, 0f);
         obj19.velocity = new Vector3(0f - speed, 0f, 0f - (speed - 0.5f));
-        Rigidbody obj20 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, Quaternion.identity);
+        Rigidbody obj20 = (Rigidbody)Instantiate(projectile, transform.position, Quaternion.identity);
         obj20.transform.Rotate(0f, -135f, 0f);
         obj20.velocity = new Vector3(0f - speed, 0f, 0f - (speed + 0.5f));
         // This last shot is the only one in the burst that uses the shooter's rotation, so it
         // always leaves along the ship's forward direction.
-        Rigidbody rigidbody = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)projectile, transform.position, transform.rotation);
+        Rigidbody rigidbody = (Rigidbody)Instantiate(projectile, transform.position, transform.rotation);
         rigidbody.velocity = transform.TransformDirection(new Vector3(0f, 0f, speed));
     }
 
     public virtual void Plasmacanon()
     {
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)plasmabullet, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
+        Rigidbody obj = (Rigidbody)Instantiate(plasmabullet, transform.position, transform.rotation);
         obj.velocity = transform.TransformDirection(new Vector3(0f, 0f, speed));
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)plasmabullet, transform.position, transform.rotation);
+        Rigidbody obj2 = (Rigidbody)Instantiate(plasmabullet, transform.position, transform.rotation);
         // The nine plasma shots spread symmetrically in steps of 0.3, 0.6, 0.9 and 1.3. With speed
         // 10 the outermost pair leaves at about 7.4 degrees.
         obj2.velocity = transform.TransformDirection(new Vector3(0.3f, 0f, speed));
-        Rigidbody obj3 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)plasmabullet, transform.position, transform.rotation);
+        Rigidbody obj3 = (Rigidbody)Instantiate(plasmabullet, transform.position, transform.rotation);
         obj3.velocity = transform.TransformDirection(new Vector3(-0.3f, 0f, speed));
-        Rigidbody obj4 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)plasmabullet, transform.position, transform.rotation);
+        Rigidbody obj4 = (Rigidbody)Instantiate(plasmabullet, transform.position, transform.rotation);
         obj4.velocity = transform.TransformDirection(new Vector3(0.6f, 0f, speed));
-        Rigidbody obj5 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)plasmabullet, transform.position, transform.rotation);
+        Rigidbody obj5 = (Rigidbody)Instantiate(plasmabullet, transform.position, transform.rotation);
         obj5.velocity = transform.TransformDirection(new Vector3(-0.6f, 0f, speed));
-        Rigidbody obj6 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)plasmabullet, transform.position, transform.rotation);
+        Rigidbody obj6 = (Rigidbody)Instantiate(plasmabullet, transform.position, transform.rotation);
         obj6.velocity = transform.TransformDirection(new Vector3(0.9f, 0f, speed));
-        Rigidbody obj7 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)plasmabullet, transform.position, transform.rotation);
+        Rigidbody obj7 = (Rigidbody)Instantiate(plasmabullet, transform.position, transform.rotation);
         obj7.velocity = transform.TransformDirection(new Vector3(-0.9f, 0f, speed));
-        Rigidbody obj8 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)plasmabullet, transform.position, transform.rotation);
+        Rigidbody obj8 = (Rigidbody)Instantiate(plasmabullet, transform.position, transform.rotation);
         obj8.velocity = transform.TransformDirection(new Vector3(1.3f, 0f, speed));
-        Rigidbody obj9 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)plasmabullet, transform.position, transform.rotation);
+        Rigidbody obj9 = (Rigidbody)Instantiate(plasmabullet, transform.position, transform.rotation);
         obj9.velocity = transform.TransformDirection(new Vector3(-1.3f, 0f, speed));
     }
 
     public virtual void Mau5headlaser()
     {
-        global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)bulletsound, transform.position, transform.rotation);
-        Rigidbody obj = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)mau5laser, transform.position, transform.rotation);
+        Instantiate(bulletsound, transform.position, transform.rotation);
+        Rigidbody obj = (Rigidbody)Instantiate(mau5laser, transform.position, transform.rotation);
         obj.velocity = transform.TransformDirection(new Vector3(0f, 0f, speed));
-        Rigidbody obj2 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)mau5laser, transform.position, transform.rotation);
+        Rigidbody obj2 = (Rigidbody)Instantiate(mau5laser, transform.position, transform.rotation);
         // A five-way fan whose outer shots reach 1.4. With speed 10 that is about 8 degrees off
         // the centre shot.
         obj2.velocity = transform.TransformDirection(new Vector3(0.9f, 0f, speed));
-        Rigidbody obj3 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)mau5laser, transform.position, transform.rotation);
+        Rigidbody obj3 = (Rigidbody)Instantiate(mau5laser, transform.position, transform.rotation);
         obj3.velocity = transform.TransformDirection(new Vector3(-0.9f, 0f, speed));
-        Rigidbody obj4 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)mau5laser, transform.position, transform.rotation);
+        Rigidbody obj4 = (Rigidbody)Instantiate(mau5laser, transform.position, transform.rotation);
         obj4.velocity = transform.TransformDirection(new Vector3(1.4f, 0f, speed));
-        Rigidbody obj5 = (Rigidbody)global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)mau5laser, transform.position, transform.rotation);
+        Rigidbody obj5 = (Rigidbody)Instantiate(mau5laser, transform.position, transform.rotation);
         obj5.velocity = transform.TransformDirection(new Vector3(-1.4f, 0f, speed));
     }
 }

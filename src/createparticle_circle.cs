@@ -14,7 +14,7 @@ public class createparticle_circle : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void createparticle()
 	{
-		UnityEngine.Object.Instantiate(this.particle, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-		UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject);
+		UnityEngine.Object.Instantiate(this.particle, transform.position, transform.rotation);
+		UnityEngine.Object.Destroy(gameObject);
 	}
 }

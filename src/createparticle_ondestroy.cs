@@ -27,8 +27,8 @@ public class createparticle_ondestroy : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void createparticle()
 	{
-		UnityEngine.Object.Instantiate(this.particle1, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
-		UnityEngine.Object.Instantiate(this.particle2, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+		UnityEngine.Object.Instantiate(this.particle1, transform.position, transform.rotation);
+		UnityEngine.Object.Instantiate(this.particle2, transform.position, transform.rotation);
 	}
 
 	/// <summary>
@@ -43,7 +43,7 @@ public class createparticle_ondestroy : UnityEngine.MonoBehaviour
 			this.points = checked(this.points * gamemanager.multipliers);
 			gamemanager.playerScore = checked(gamemanager.playerScore + this.points);
 			this.life = checked(this.life - 1);
-			UnityEngine.Object.Instantiate(this.enimmdies, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(this.enimmdies, transform.position, transform.rotation);
 		}
 	}
 }

@@ -8,6 +8,6 @@ public class destroysound : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject, 1.5f);
+		UnityEngine.Object.Destroy(gameObject, 1.5f);
 	}
 }

@@ -80,7 +80,7 @@ public class dotenimy : MonoBehaviour
 			steeringvehicle steeringvehicle = new steeringvehicle(pref);
 			steeringvehicle._position = POSITIONS[i];
 			// Each axis starts at +3 or -3, chosen independently from Rand {1, -1}.
-			steeringvehicle._velocity = new Vector3((float)(3 * Rand[UnityEngine.Random.Range(0, Rand.Length)]), 0f, (float)(3 * Rand[UnityEngine.Random.Range(0, Rand.Length)]));
+			steeringvehicle._velocity = new Vector3(3 * Rand[UnityEngine.Random.Range(0, Rand.Length)], 0f, 3 * Rand[UnityEngine.Random.Range(0, Rand.Length)]);
 			steeringvehicle._wanderDistance = 60;
 			steeringvehicle._maxspeed = moveSpeed;
 			Vehicles.Push(steeringvehicle);

@@ -21,35 +21,35 @@ public class dotsenimylife : UnityEngine.MonoBehaviour
 	{
 		if (this.Totallife <= 0)
 		{
-			UnityEngine.Object.Instantiate(this.enimydies, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(this.enimydies, transform.position, transform.rotation);
 			gamemanager.no_killedenemies = checked(gamemanager.no_killedenemies + 1);
 			this.points = checked(this.points * gamemanager.multipliers);
 			gamemanager.playerScore = checked(gamemanager.playerScore + this.points);
 			// Destroy waits until the end of the frame, so the SendMessage below still reaches
 			// createparticle on this object.
-			UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject);
-			((UnityEngine.Component)this).gameObject.SendMessage("createparticle");
+			UnityEngine.Object.Destroy(gameObject);
+			gameObject.SendMessage("createparticle");
 		}
 	}
 
 	public virtual void OnTriggerEnter(UnityEngine.Collider other)
 	{
-		if (((UnityEngine.Component)other).gameObject.tag == "Bullets")
+		if (other.gameObject.tag == "Bullets")
 		{
 			// Mau5head bullets pass through and are not used up.
-			if (((UnityEngine.Object)((UnityEngine.Component)other).gameObject).name != "Mau5headbullet(Clone)")
+			if (other.gameObject.name != "Mau5headbullet(Clone)")
 			{
-				UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+				UnityEngine.Object.Destroy(other.gameObject);
 			}
 			this.Totallife = checked(this.Totallife - 1);
 		}
 		else
 		{
 			// Bombs remove the dot without adding score or kill count.
-			if (((UnityEngine.Component)other).gameObject.tag == "bomb")
+			if (other.gameObject.tag == "bomb")
 			{
-				UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject);
-				((UnityEngine.Component)this).gameObject.SendMessage("createparticle");
+				UnityEngine.Object.Destroy(gameObject);
+				gameObject.SendMessage("createparticle");
 			}
 		}
 	}

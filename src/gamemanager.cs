@@ -226,7 +226,7 @@ public class gamemanager : UnityEngine.MonoBehaviour {
         }
         // While playing, a missing Player object with lives left starts a respawn.
         if(CurrentState == 2){
-			target = (UnityEngine.GameObject)UnityEngine.GameObject.FindWithTag("Player");
+			target = UnityEngine.GameObject.FindWithTag("Player");
 			if(target == null && Playerlife > 0){
 				CurrentState = 0; 
 				StartCoroutine(RespawnPlayer());

@@ -5,7 +5,7 @@ public class scale_onstart : UnityEngine.MonoBehaviour
 {
 	public virtual void Start()
 	{
-		((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale + new UnityEngine.Vector3((float)0, (float)0, (float)0);
+		transform.localScale = transform.localScale + new UnityEngine.Vector3(0, 0, 0);
 	}
 
 	/// <summary>
@@ -14,13 +14,13 @@ public class scale_onstart : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (!(((UnityEngine.Component)this).transform.localScale.x >= 1))
+		if (!(transform.localScale.x >= 1))
 		{
-			((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale + new UnityEngine.Vector3(0.03f, 0.03f, 0.03f);
+			transform.localScale = transform.localScale + new UnityEngine.Vector3(0.03f, 0.03f, 0.03f);
 		}
 		else
 		{
-			((UnityEngine.Component)this).transform.localScale = new UnityEngine.Vector3((float)1, (float)1, (float)1);
+			transform.localScale = new UnityEngine.Vector3(1, 1, 1);
 		}
 	}
 }

@@ -23,52 +23,52 @@ public class squarebossenemyanimation : UnityEngine.MonoBehaviour
 		// the time; both stop at the 0.5 and 1 bounds.
 		if (!(this.ScleTimer <= 0) && !(this.ScleTimer >= 1))
 		{
-			if (!(((UnityEngine.Component)this).transform.localScale.z <= 0.5f))
+			if (!(transform.localScale.z <= 0.5f))
 			{
-				((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale - new UnityEngine.Vector3((float)0, (float)0, 0.01f);
+				transform.localScale = transform.localScale - new UnityEngine.Vector3(0, 0, 0.01f);
 			}
 		}
 		else
 		{
 			if (!(this.ScleTimer <= 1) && !(this.ScleTimer >= 1.5f))
 			{
-				if (!(((UnityEngine.Component)this).transform.localScale.z >= 1))
+				if (!(transform.localScale.z >= 1))
 				{
-					((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale + new UnityEngine.Vector3((float)0, (float)0, 0.02f);
+					transform.localScale = transform.localScale + new UnityEngine.Vector3(0, 0, 0.02f);
 				}
 			}
 		}
 		if (!(this.ScleTimer <= 1.5f) && !(this.ScleTimer >= 2.5f))
 		{
-			if (!(((UnityEngine.Component)this).transform.localScale.y <= 0.5f))
+			if (!(transform.localScale.y <= 0.5f))
 			{
-				((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale - new UnityEngine.Vector3((float)0, 0.01f, (float)0);
+				transform.localScale = transform.localScale - new UnityEngine.Vector3(0, 0.01f, 0);
 			}
 		}
 		else
 		{
 			if (!(this.ScleTimer <= 2.5f) && !(this.ScleTimer >= 3))
 			{
-				if (!(((UnityEngine.Component)this).transform.localScale.y >= 1))
+				if (!(transform.localScale.y >= 1))
 				{
-					((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale + new UnityEngine.Vector3((float)0, 0.02f, (float)0);
+					transform.localScale = transform.localScale + new UnityEngine.Vector3(0, 0.02f, 0);
 				}
 			}
 		}
 		if (!(this.ScleTimer <= 3) && !(this.ScleTimer >= 4))
 		{
-			if (!(((UnityEngine.Component)this).transform.localScale.x <= 0.5f))
+			if (!(transform.localScale.x <= 0.5f))
 			{
-				((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale - new UnityEngine.Vector3(0.01f, (float)0, (float)0);
+				transform.localScale = transform.localScale - new UnityEngine.Vector3(0.01f, 0, 0);
 			}
 		}
 		else
 		{
 			if (!(this.ScleTimer <= 4) && !(this.ScleTimer >= 4.5f))
 			{
-				if (!(((UnityEngine.Component)this).transform.localScale.x >= 1))
+				if (!(transform.localScale.x >= 1))
 				{
-					((UnityEngine.Component)this).transform.localScale = ((UnityEngine.Component)this).transform.localScale + new UnityEngine.Vector3(0.02f, (float)0, (float)0);
+					transform.localScale = transform.localScale + new UnityEngine.Vector3(0.02f, 0, 0);
 				}
 			}
 		}
@@ -81,15 +81,15 @@ public class squarebossenemyanimation : UnityEngine.MonoBehaviour
 		}
 		if (!(this.rotateTimer <= 0) && !(this.rotateTimer >= 1.5f))
 		{
-			((UnityEngine.Component)this).transform.Rotate(1.5f, (float)0, 0.2f);
+			transform.Rotate(1.5f, 0, 0.2f);
 		}
 		if (!(this.rotateTimer <= 1.5f) && !(this.rotateTimer >= 3))
 		{
-			((UnityEngine.Component)this).transform.Rotate((float)0, 1.5f, 0.1f);
+			transform.Rotate(0, 1.5f, 0.1f);
 		}
 		if (!(this.rotateTimer <= 3) && !(this.rotateTimer >= 4.5f))
 		{
-			((UnityEngine.Component)this).transform.Rotate(0.2f, (float)0, 1.5f);
+			transform.Rotate(0.2f, 0, 1.5f);
 		}
 	}
 }

@@ -47,13 +47,13 @@ public class squarebossenimylife : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		this.barposition.x = ((UnityEngine.Component)this).transform.position.x + 1.3f;
-		this.barposition.z = ((UnityEngine.Component)this).transform.position.z - 0.3f;
-		this.lifebar.transform.eulerAngles = new UnityEngine.Vector3((float)0, (float)0, (float)0);
+		this.barposition.x = transform.position.x + 1.3f;
+		this.barposition.z = transform.position.z - 0.3f;
+		this.lifebar.transform.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
 		this.lifebar.transform.position = this.barposition;
 		if (this.Totallife <= 0)
 		{
-			UnityEngine.Object.Instantiate(this.bossdies, ((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.rotation);
+			UnityEngine.Object.Instantiate(this.bossdies, transform.position, transform.rotation);
 			// Requires an object named "1_square_enimy" in the scene; the lookup fails otherwise.
 			this.SquareCreator = UnityEngine.GameObject.Find("1_square_enimy");
 			this.SquareCreator.gameObject.SendMessageUpwards("createnimyoncircle");
@@ -65,10 +65,10 @@ public class squarebossenimylife : UnityEngine.MonoBehaviour
 			{
 				gamemanager.multipliers = checked(gamemanager.multipliers + 1);
 			}
-			UnityEngine.Object.Instantiate(this.explotion, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
-			UnityEngine.Object.Instantiate(this.particle1, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
-			UnityEngine.Object.Instantiate(this.particle2, ((UnityEngine.Component)this).transform.position, UnityEngine.Quaternion.identity);
-			UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject);
+			UnityEngine.Object.Instantiate(this.explotion, transform.position, UnityEngine.Quaternion.identity);
+			UnityEngine.Object.Instantiate(this.particle1, transform.position, UnityEngine.Quaternion.identity);
+			UnityEngine.Object.Instantiate(this.particle2, transform.position, UnityEngine.Quaternion.identity);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 		// Each 20 life is one tenth of bar width, e.g. 135 life gives 0.7. At exactly 200 no
 		// branch matches and the width is left unchanged.
@@ -127,9 +127,9 @@ public class squarebossenimylife : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(UnityEngine.Collider other)
 	{
-		if (((UnityEngine.Component)other).gameObject.tag == "Bullets")
+		if (other.gameObject.tag == "Bullets")
 		{
-			if (((UnityEngine.Object)((UnityEngine.Component)other).gameObject).name == "Mau5headbullet(Clone)")
+			if (other.gameObject.name == "Mau5headbullet(Clone)")
 			{
 				this.cubecolor.renderer.material.mainTexture = this.textures[1];
 				this.Invoke("ChangeColor", 0.1f);
@@ -137,7 +137,7 @@ public class squarebossenimylife : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				UnityEngine.Object.Destroy(((UnityEngine.Component)other).gameObject);
+				UnityEngine.Object.Destroy(other.gameObject);
 				this.cubecolor.renderer.material.mainTexture = this.textures[1];
 				this.Invoke("ChangeColor", 0.1f);
 				this.Totallife = checked(this.Totallife - 1);

@@ -120,8 +120,8 @@ public class steeringvehicle : vehicle
 		// With no visible neighbours nothing is averaged, so the zero divisor never occurs.
 		if (item > 0)
 		{
-			vector3 /= (float)item;
-			vector2 /= (float)item;
+			vector3 /= item;
+			vector2 /= item;
 			seek(vector2);
 			_steeringForce += vector3 - _velocity;
 		}
@@ -166,35 +166,35 @@ public class steeringvehicle : vehicle
 		Vector3 vector = default(Vector3);
 		// Normalizing mutates _velocity itself, not a copy.
 		_velocity.Normalize();
-		vector = _velocity * (float)_wanderDistance;
+		vector = _velocity * _wanderDistance;
 		Vector3 vector2 = default(Vector3);
 		Vector3 vector3 = default(Vector3);
 		// Near any edge the wander offset stays zero and the angle is reset to -_wanderRange/2
 		// (e.g. -5), so only the forward push applies.
 		if (!(_position.z < 3.2f))
 		{
-			_wanderAngle = 0f - (float)_wanderRange * 0.5f;
+			_wanderAngle = 0f - _wanderRange * 0.5f;
 		}
 		else if (!(_position.z > -3.2f))
 		{
-			_wanderAngle = 0f - (float)_wanderRange * 0.5f;
+			_wanderAngle = 0f - _wanderRange * 0.5f;
 		}
 		else if (!(_position.x > -4.9f))
 		{
-			_wanderAngle = 0f - (float)_wanderRange * 0.5f;
+			_wanderAngle = 0f - _wanderRange * 0.5f;
 		}
 		else if (!(_position.x < 4.9f))
 		{
-			_wanderAngle = 0f - (float)_wanderRange * 0.5f;
+			_wanderAngle = 0f - _wanderRange * 0.5f;
 		}
 		else
 		{
 			vector2 = default(Vector3);
 			vector3 = vector2;
-			vector3 = new Vector3(Mathf.Cos(_wanderAngle), 0f, Mathf.Sin(_wanderAngle)) * (float)_wanderRadius;
+			vector3 = new Vector3(Mathf.Cos(_wanderAngle), 0f, Mathf.Sin(_wanderAngle)) * _wanderRadius;
 			// The next angle is random in [0, _wanderRange) radians; the offset just computed used
 			// the previous one.
-			_wanderAngle = UnityEngine.Random.value * (float)_wanderRange;
+			_wanderAngle = UnityEngine.Random.value * _wanderRange;
 		}
 		Vector3 vector4 = vector + vector3;
 		_steeringForce += vector4;

@@ -109,19 +109,19 @@ public class vehicle
 	{
 		if (!(_position.z < 2.7f) && _velocity.z > 0f)
 		{
-			_velocity.z *= (float)Rand[UnityEngine.Random.Range(0, Rand.Length)];
+			_velocity.z *= Rand[UnityEngine.Random.Range(0, Rand.Length)];
 		}
 		if (!(_position.z > -2.7f) && _velocity.z < 0f)
 		{
-			_velocity.z *= (float)Rand[UnityEngine.Random.Range(0, Rand.Length)];
+			_velocity.z *= Rand[UnityEngine.Random.Range(0, Rand.Length)];
 		}
 		if (!(_position.x < 4.5f) && _velocity.x > 0f)
 		{
-			_velocity.x *= (float)Rand[UnityEngine.Random.Range(0, Rand.Length)];
+			_velocity.x *= Rand[UnityEngine.Random.Range(0, Rand.Length)];
 		}
 		if (!(_position.x > -4.5f) && _velocity.x < 0f)
 		{
-			_velocity.x *= (float)Rand[UnityEngine.Random.Range(0, Rand.Length)];
+			_velocity.x *= Rand[UnityEngine.Random.Range(0, Rand.Length)];
 		}
 	}
 }
