@@ -11,17 +11,16 @@ public class CircleSpawner : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		int _t0 = 0;
+		int i = 0;
 		// Places numberOfObjects copies evenly on a circle in the XZ plane around the origin: with
 		// 20 objects the step is 18 degrees.
-		while (_t0 < numberOfObjects)
+		while (i < numberOfObjects)
 		{
-			int i = _t0;
 			// The multiply happens in float, so the angle is not cut by integer division.
 			float angle = i * Mathf.PI * 2 / numberOfObjects;
 			Vector3 pos = new Vector3(Mathf.Cos(angle), 0, Mathf.Sin(angle)) * radius;
 			Instantiate(prefab, pos, Quaternion.identity);
-            _t0 = _t0 + 1;
+            i = i + 1;
 		}
 	}
 }

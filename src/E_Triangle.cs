@@ -70,10 +70,8 @@ public class E_Triangle : MonoBehaviour
 		
 		}
 		
-		public void CheckState(float _distance) 
+		public void CheckState(float distance) 
 		{
-		float distance;
-		distance = _distance;
 			//enemy has nothing to do just keep moving
 			if (distance >= 0.3f)
 			{

@@ -42,12 +42,9 @@ public class SmoothFollowCamera : MonoBehaviour
 		// and height lag; the horizontal distance is always exact.
 		transform.position = target.position;
 		transform.position -= currentRotation * Vector3.forward * distance;
-		float newVar = currentHeight;
-		Vector3 __position = transform.position;
-		float _currentHeight;
-		__position.y = _currentHeight = newVar;
-		Vector3 newVar2;
-		transform.position = newVar2 = __position;
+		Vector3 position = transform.position;
+		position.y = currentHeight;
+		transform.position = position;
 		transform.LookAt(target);
 	}
 

@@ -10,21 +10,17 @@ public class bomb : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        float a;
-        Color i;
         // The blast grows by speed per second on each axis until its x scale reaches radius, then
         // removes itself. Example: speed 10 and radius 20 from scale 1 take about 1.9 seconds.
         if (!(transform.localScale.x >= radius))
         {
             transform.localScale = transform.localScale + new Vector3(speed * Time.deltaTime, speed * Time.deltaTime, speed * Time.deltaTime);
-            a = renderer.material.color.a;
+            float alpha = renderer.material.color.a;
             // Opacity drops by Alpha per second while the blast grows.
-            a = a - (Alpha * Time.deltaTime);
-            i = renderer.material.color;
-            float y;
-            i.a = y = a;
-            Color z;
-            renderer.material.color = z = i;
+            alpha = alpha - (Alpha * Time.deltaTime);
+            Color color = renderer.material.color;
+            color.a = alpha;
+            renderer.material.color = color;
         }
         else
         {

@@ -53,24 +53,23 @@ public class bullet : MonoBehaviour
     /// </summary>
     public virtual void Fire1()
     {
-        int num = bulletid;
-        if (num == 1)
+        if (bulletid == 1)
         {
             Normalbullet();
         }
-        else if (3 == num)
+        else if (bulletid == 3)
         {
             Largebullet();
         }
-        else if (5 == num)
+        else if (bulletid == 5)
         {
             BackwardNormalbullet();
         }
-        else if (6 == num)
+        else if (bulletid == 6)
         {
             Guidedbullet();
         }
-        else if (7 == num)
+        else if (bulletid == 7)
         {
             Diagonalbullet();
         }
@@ -81,28 +80,27 @@ public class bullet : MonoBehaviour
         // Id 5 is handled by both Fire1 and Fire2 with different patterns, so which input fires
         // decides what id 5 shoots. Fire1 gets the single backward shot and Fire2 gets the backward
         // pair.
-        int num = bulletid;
-        if (num == 2)
+        if (bulletid == 2)
         {
             NormalFastbullet();
         }
-        else if (4 == num)
+        else if (bulletid == 4)
         {
             LargeFastbullet();
         }
-        else if (5 == num)
+        else if (bulletid == 5)
         {
             BackwardFastbullet();
         }
-        else if (8 == num)
+        else if (bulletid == 8)
         {
             Rainbowblaster();
         }
-        else if (9 == num)
+        else if (bulletid == 9)
         {
             Starblaster();
         }
-        else if (10 == num)
+        else if (bulletid == 10)
         {
             Plasmacanon();
         }
@@ -113,8 +111,7 @@ public class bullet : MonoBehaviour
     /// </summary>
     public virtual void Fire3()
     {
-        int num = bulletid;
-        if (num == 11)
+        if (bulletid == 11)
         {
             Mau5headlaser();
         }
@@ -196,8 +193,8 @@ public class bullet : MonoBehaviour
         obj2.velocity = transform.TransformDirection(new Vector3(-0.4f, 0f, speed));
         // No velocity is assigned to either guided bullet here. Any movement they have must come
         // from the prefabs themselves.
-        Rigidbody rigidbody = (Rigidbody)Instantiate(GuidedBullet1, transform.position, transform.rotation);
-        Rigidbody rigidbody2 = (Rigidbody)Instantiate(GuidedBullet2, transform.position, transform.rotation);
+        Instantiate(GuidedBullet1, transform.position, transform.rotation);
+        Instantiate(GuidedBullet2, transform.position, transform.rotation);
     }
 
     public virtual void Diagonalbullet()
@@ -239,9 +236,9 @@ public class bullet : MonoBehaviour
         obj2.velocity = transform.TransformDirection(new Vector3(-0.4f, 0f, speed));
         // The blue, lime and white bullets get no velocity here, so they rely on their prefabs to
         // move. Only the purple and pink pair is launched from this method.
-        Rigidbody rigidbody = (Rigidbody)Instantiate(RainbowBulletBlue, transform.position, transform.rotation);
-        Rigidbody rigidbody2 = (Rigidbody)Instantiate(RainbowBulletlime, transform.position, transform.rotation);
-        Rigidbody rigidbody3 = (Rigidbody)Instantiate(RainbowBulletwhite, transform.position, transform.rotation);
+        Instantiate(RainbowBulletBlue, transform.position, transform.rotation);
+        Instantiate(RainbowBulletlime, transform.position, transform.rotation);
+        Instantiate(RainbowBulletwhite, transform.position, transform.rotation);
     }
 
     public virtual void Starblaster()

@@ -6,16 +6,14 @@ public class destroy : MonoBehaviour {
 	public Transform pre ; 
 	// Use this for initialization
 	public virtual void  Start (){
-	destroy ss = this;
-	ss.inst();
+	inst();
 	}
 	
 	public virtual void  OnGUI (){
 		
 	
-		destroy ss = this;
 	if (GUI.Button (new Rect (10,10 , 50, 50 ), " reset " ))
-			ss.des();
+			des();
 	}
 		
 	// Update is called once per frame
@@ -35,8 +33,7 @@ public class destroy : MonoBehaviour {
 	/// Reset removes the found copy and spawns a fresh one at the origin.
 	/// </summary>
 	private  void  des (){
-	destroy ss = this;
 	Destroy(Target);
-	ss.inst();
+	inst();
 	}
 }

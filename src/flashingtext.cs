@@ -22,10 +22,9 @@ public class flashingtext : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		int _t0 = 1;
-		Color _t1 = guiTexture.color;
-		_t1.a = _t0;
-		guiTexture.color = _t1;
+		Color color = guiTexture.color;
+		color.a = 1;
+		guiTexture.color = color;
 	}
 	
 	public virtual void Update()
@@ -34,10 +33,10 @@ public class flashingtext : MonoBehaviour
 		{
 			// Alpha is the fade rate per second: at 0.4 the opacity drops from 1 to about 0.2 in
 			// the 2 seconds before TurnOff.
-			float _t0 = guiTexture.color.a - Alpha * Time.deltaTime;
-			Color _t1 = guiTexture.color;
-			_t1.a = _t0;
-			guiTexture.color = _t1;
+			float alpha = guiTexture.color.a - Alpha * Time.deltaTime;
+			Color color = guiTexture.color;
+			color.a = alpha;
+			guiTexture.color = color;
         }
 	}
 	
@@ -100,9 +99,8 @@ public class flashingtext : MonoBehaviour
 	{
 		guiTexture.texture = flashingTex[0];
 		changetext = false;
-		int _t0 = 1;
-		Color _t1 = guiTexture.color;
-		_t1.a = _t0;
-		guiTexture.color = _t1;
+		Color color = guiTexture.color;
+		color.a = 1;
+		guiTexture.color = color;
     }
 }

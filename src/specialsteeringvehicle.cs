@@ -148,12 +148,8 @@ public	virtual void  wander1 (){
 	/// </summary>
 	public	virtual void  flock ( Array  characters  ){
 		
-		//the vector3 arithmetic will execute after this has declared, temporary
-		Vector3 avgVelocity = new Vector3();
 		//this is for alignment
-		
-		avgVelocity = _velocity;
-		Vector3 avgVcel = avgVelocity;
+		Vector3 avgVelocity = _velocity;
 		
 		//create total pos, is used to steer towards group
 		Vector3 totalPos = new Vector3();
@@ -177,7 +173,7 @@ public	virtual void  wander1 (){
 						{
 				
 						//this avgVelocity that needs to be smoothed out, add this into steering force which is part of the veloctiy
-						avgVcel += v._velocity;
+						avgVelocity += v._velocity;
 				
 						//adds all boids position together.
 						totalPos += v._position;
@@ -198,7 +194,7 @@ public	virtual void  wander1 (){
 			if ((count > 0)){
 				
 				//average position
-				avgVcel /= count;
+				avgVelocity /= count;
 				// Dividing by count is safe here because this branch only runs when count is above
 				// zero.
 				totalPos/=count;
@@ -207,7 +203,7 @@ public	virtual void  wander1 (){
 				seek(totalPos);
 				
 				//match group(average velocities)
-				_velocity = avgVcel;
+				_velocity = avgVelocity;
 
 				}
 		//end of group seeking with alignment

@@ -65,13 +65,8 @@ public class specialvehicle {
 		
 		
 		//change rotation
-		Vector3 a;
-		//convert vector into rotation
-		a =  _velocity;
-			
-		
 		// Atan2(x, z) gives the yaw in degrees about Y, with 0 facing +z.
-		float angle = Mathf.Atan2(a.x, a.z) * Mathf.Rad2Deg;
+		float angle = Mathf.Atan2(_velocity.x, _velocity.z) * Mathf.Rad2Deg;
 		_rotation.y = angle;
 		
 		//All Boundary conditions are inputed here
@@ -92,18 +87,16 @@ private void bounce (){
 	//CENTER
 
 	if(thisObj.position.z >= 3.2f ){
-	var offset = 3.2f;
 var POSITION = thisObj.position;
-POSITION.z= offset;
+POSITION.z= 3.2f;
 thisObj.position = POSITION;
 _position = POSITION;
 		
 		_velocity.z =_velocity.z * -1;
 	}
 	if(thisObj.position.z <= -3.5f ){
-	var offset2 = -3.2f;
 var POSITION2 = thisObj.position;
-POSITION2.z= offset2;
+POSITION2.z= -3.2f;
 thisObj.position= POSITION2;
 _position = POSITION2;
 		
@@ -112,9 +105,8 @@ _position = POSITION2;
 	
 	//SIDEWAYS
 	if(thisObj.position.x >= 4.9f ){
-	var offset3 = 4.9f;
 var POSITION3 = thisObj.position;
-POSITION3.x= offset3;
+POSITION3.x= 4.9f;
 thisObj.position= POSITION3;
 _position = POSITION3;
 		
@@ -122,9 +114,8 @@ _position = POSITION3;
 	}
 	
 	if(thisObj.position.x <= -4.9f ){
-	var offset4 = -4.9f;
 var POSITION4 = thisObj.position;
-POSITION4.x = offset4;
+POSITION4.x = -4.9f;
 thisObj.position = POSITION4;
 _position = POSITION4;
 		
@@ -139,18 +130,16 @@ private void wrap(){
 	if(thisObj.position.z >= 3.2f ){
 	// Snaps to the base plane's extents instead of the 3.2 trigger, so the plane's size decides
 	// where the vehicle lands.
-	var offset = BaseProperty.BasePlane.bounds.extents.z;
 	var POSITION = thisObj.position;
-	POSITION.z= offset;
+	POSITION.z= BaseProperty.BasePlane.bounds.extents.z;
 	thisObj.position= POSITION;
 	
 		// Multiplying by 1 or -1 chosen at random either keeps or reverses the axis.
 		_velocity.z =_velocity.z * Rand[Random.Range(0,Rand.Length)];
 	}
 	if(thisObj.position.z <= -3.2f ){
-	var offset2 = -BaseProperty.BasePlane.bounds.extents.z;
 	var POSITION2 = thisObj.position;
-	POSITION2.z= offset2;
+	POSITION2.z= -BaseProperty.BasePlane.bounds.extents.z;
 	thisObj.position= POSITION2;
 		
 		_velocity.z = _velocity.z * Rand[Random.Range(0,Rand.Length)];
@@ -158,18 +147,16 @@ private void wrap(){
 	
 	//SIDEWAYS
 	if(thisObj.position.x >= 4.9f ){
-	var offset3 =  BaseProperty.BasePlane.bounds.extents.x;
 var POSITION3 = thisObj.position;
-POSITION3.x= offset3;
+POSITION3.x= BaseProperty.BasePlane.bounds.extents.x;
 thisObj.position= POSITION3;
 		
 		_velocity.x =_velocity.x * Rand[Random.Range(0,Rand.Length)] ;
 	}
 	
 	if(thisObj.position.x <= -4.9f ){
-	var offset4 = -BaseProperty.BasePlane.bounds.extents.x;
 var POSITION4 = thisObj.position;
-POSITION4.x= offset4;
+POSITION4.x= -BaseProperty.BasePlane.bounds.extents.x;
 thisObj.position= POSITION4;
 		
 		_velocity.x = _velocity.x * Rand[Random.Range(0,Rand.Length)] ;

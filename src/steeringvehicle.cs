@@ -69,20 +69,20 @@ public class steeringvehicle : vehicle
 
 	public virtual void seek(Vector3 target)
 	{
-		Vector3 vector = (target - _position).normalized;
+		Vector3 desiredVelocity = (target - _position).normalized;
 		// Desired velocity is _maxspeed scaled by 50, e.g. 0.05 * 50 = 2.5 units.
-		vector = vector * _maxspeed * 50f;
-		Vector3 vector2 = vector - _velocity;
-		_steeringForce += vector2;
+		desiredVelocity = desiredVelocity * _maxspeed * 50f;
+		Vector3 steering = desiredVelocity - _velocity;
+		_steeringForce += steering;
 	}
 
 	public virtual void flee(Vector3 target)
 	{
-		Vector3 vector = (target - _position).normalized;
-		vector = vector * _maxspeed * 50f;
-		Vector3 vector2 = vector - _velocity;
+		Vector3 desiredVelocity = (target - _position).normalized;
+		desiredVelocity = desiredVelocity * _maxspeed * 50f;
+		Vector3 steering = desiredVelocity - _velocity;
 		// Same desired velocity as seek, subtracted so the force points away from the target.
-		_steeringForce -= vector2;
+		_steeringForce -= steering;
 	}
 
 	public virtual void walkaround()
@@ -100,30 +100,30 @@ public class steeringvehicle : vehicle
 	/// </summary>
 	public virtual void flock(Array characters)
 	{
-		Vector3 vector2 = default(Vector3);
-		Vector3 vector3 = _velocity;
-		int item = 0;
+		Vector3 totalPos = default(Vector3);
+		Vector3 avgVelocity = _velocity;
+		int count = 0;
 		for (int i = 0; i < characters.length; i++)
 		{
 			vehicle vehicle = (vehicle)characters[i];
 			if (vehicle != this && inSight(vehicle))
 			{
-				vector3 += vehicle._velocity;
-				vector2 += vehicle._position;
+				avgVelocity += vehicle._velocity;
+				totalPos += vehicle._position;
 				if (tooClose(vehicle))
 				{
 					flee(vehicle._position);
 				}
-				item++;
+				count++;
 			}
 		}
 		// With no visible neighbours nothing is averaged, so the zero divisor never occurs.
-		if (item > 0)
+		if (count > 0)
 		{
-			vector3 /= item;
-			vector2 /= item;
-			seek(vector2);
-			_steeringForce += vector3 - _velocity;
+			avgVelocity /= count;
+			totalPos /= count;
+			seek(totalPos);
+			_steeringForce += avgVelocity - _velocity;
 		}
 	}
 
@@ -133,27 +133,26 @@ public class steeringvehicle : vehicle
 	/// </summary>
 	public virtual bool inSight(vehicle vehicle)
 	{
-		int result;
+		bool result;
 		if (!(Vector3.Distance(vehicle._position, _position) <= _inSightDist))
 		{
-			result = 0;
+			result = false;
 		}
 		else
 		{
-			Vector3 vector = _velocity.normalized;
-			Vector3 vector2 = vector;
-			Vector3 vector3 = vehicle._position - _position;
-			float num = Vector3.Dot(vector2, vector3);
-			if (!(num >= 0f))
+			Vector3 heading = _velocity.normalized;
+			Vector3 offset = vehicle._position - _position;
+			float dot = Vector3.Dot(heading, offset);
+			if (!(dot >= 0f))
 			{
-				result = 0;
+				result = false;
 			}
 			else
 			{
-				result = 1;
+				result = true;
 			}
 		}
-		return result != 0;
+		return result;
 	}
 
 	public virtual bool tooClose(vehicle vehicle)
@@ -163,12 +162,10 @@ public class steeringvehicle : vehicle
 
 	public virtual void wander()
 	{
-		Vector3 vector = default(Vector3);
 		// Normalizing mutates _velocity itself, not a copy.
 		_velocity.Normalize();
-		vector = _velocity * _wanderDistance;
-		Vector3 vector2 = default(Vector3);
-		Vector3 vector3 = default(Vector3);
+		Vector3 circleVector = _velocity * _wanderDistance;
+		Vector3 translateWanderPos = default(Vector3);
 		// Near any edge the wander offset stays zero and the angle is reset to -_wanderRange/2
 		// (e.g. -5), so only the forward push applies.
 		if (!(_position.z < 3.2f))
@@ -189,15 +186,12 @@ public class steeringvehicle : vehicle
 		}
 		else
 		{
-			vector2 = default(Vector3);
-			vector3 = vector2;
-			vector3 = new Vector3(Mathf.Cos(_wanderAngle), 0f, Mathf.Sin(_wanderAngle)) * _wanderRadius;
+			translateWanderPos = new Vector3(Mathf.Cos(_wanderAngle), 0f, Mathf.Sin(_wanderAngle)) * _wanderRadius;
 			// The next angle is random in [0, _wanderRange) radians; the offset just computed used
 			// the previous one.
 			_wanderAngle = UnityEngine.Random.value * _wanderRange;
 		}
-		Vector3 vector4 = vector + vector3;
-		_steeringForce += vector4;
+		_steeringForce += circleVector + translateWanderPos;
 	}
 
 	public virtual void facemenmove()

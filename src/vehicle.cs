@@ -60,20 +60,15 @@ public class vehicle
 		// second.
 		_velocity.Normalize();
 		_velocity = Vector3.ClampMagnitude(_velocity, _maxspeed);
-		Vector3 vector = default(Vector3);
-		vector = _velocity;
-		_position += vector * Time.deltaTime;
+		_position += _velocity * Time.deltaTime;
 		thisObj.position = _position;
-		float x = _velocity.x;
-		Vector3 vector2 = _velocity;
-		// Atan2(x, z) in radians times 57.29578 gives the heading in degrees about Y.
-		float num = Mathf.Atan2(x, vector2.z) * 57.29578f;
-		_rotation.y = num;
-		if (_edgeBehaviour == "bounce")
+		// Atan2(x, z) in radians times Rad2Deg gives the heading in degrees about Y.
+		_rotation.y = Mathf.Atan2(_velocity.x, _velocity.z) * Mathf.Rad2Deg;
+		if (_edgeBehaviour == BOUNCE)
 		{
 			bounce();
 		}
-		else if (_edgeBehaviour == "wrap")
+		else if (_edgeBehaviour == WRAP)
 		{
 			wrap();
 		}
