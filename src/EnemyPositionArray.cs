@@ -48,11 +48,11 @@ public class EnemyPositionArray : MonoBehaviour
 	/// </summary>
 	public static Vector3[] Pattern(int id)
 	{
-		Vector3[] a = null;
+		Vector3[] positions = null;
 		switch (id)
 		{
 			case 0:
-				a =new Vector3[]{
+				positions =new Vector3[]{
 				new Vector3(-4.5f, 0,2.8f), 
 				new Vector3(-3f, 0,2.8f),
 				new Vector3(-1.5f, 0,2.8f),
@@ -63,7 +63,7 @@ public class EnemyPositionArray : MonoBehaviour
 				};
 				break;
 			case 1:
-				a =new Vector3[]{
+				positions =new Vector3[]{
 				new Vector3(-4.5f, 0,-2.8f), 
 				new Vector3(-3f, 0,-2.8f),
 				new Vector3(-1.5f, 0,-2.8f),
@@ -74,7 +74,7 @@ public class EnemyPositionArray : MonoBehaviour
 				};
 				break;
 			case 2:
-				a =new Vector3[]{
+				positions =new Vector3[]{
 				new Vector3(4.5f, 0,3f), 
 				new Vector3(4.5f, 0,1.5f),
 				new Vector3(4.5f, 0,0f),
@@ -83,7 +83,7 @@ public class EnemyPositionArray : MonoBehaviour
 				};
 				break;		
 			case 3:
-				a =new Vector3[]{
+				positions =new Vector3[]{
 				new Vector3(-4.5f, 0,3f), 
 				new Vector3(-4.5f, 0,1.5f),
 				new Vector3(-4.5f, 0,0f),
@@ -92,7 +92,7 @@ public class EnemyPositionArray : MonoBehaviour
 				};
 				break;	
 			case 4:
-			a =new Vector3[]{
+			positions =new Vector3[]{
 				new Vector3(-4.5f, 0,3f), 
 				new Vector3(-4.5f, 0,1.5f),
 				new Vector3(-4.5f, 0,0f),
@@ -101,7 +101,7 @@ public class EnemyPositionArray : MonoBehaviour
 				};
 				break;	
 			case 5:
-				a =new Vector3[]{
+				positions =new Vector3[]{
 				new Vector3(-4.5f, 0,2.8f), 
 				new Vector3(-3f, 0,2.8f),
 				new Vector3(-1.5f, 0,2.8f),
@@ -112,7 +112,7 @@ public class EnemyPositionArray : MonoBehaviour
 				};
 				break;		
 			case 6:
-				a =new Vector3[]{
+				positions =new Vector3[]{
 				new Vector3(-4.5f, 0,2.8f), 
 				new Vector3(-3f, 0,2.8f),
 				new Vector3(-1.5f, 0,2.8f),
@@ -130,7 +130,7 @@ public class EnemyPositionArray : MonoBehaviour
 				};
 				break;	
 			case 7:
-				a =new Vector3[]{
+				positions =new Vector3[]{
 				new Vector3(4.5f, 0,3f), 
 				new Vector3(4.5f, 0,1.5f),
 				new Vector3(4.5f, 0,0f),
@@ -145,7 +145,7 @@ public class EnemyPositionArray : MonoBehaviour
 				break;	
 			
 		}
-		return a;
+		return positions;
 		
 	}
 

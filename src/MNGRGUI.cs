@@ -509,11 +509,8 @@ public class MNGRGUI : MonoBehaviour {
     //******username Highschore update******//
     public void GetPlayerdata()
     {
-        string newText = null;
-		// Adding a string to null yields just the string, so Playerdata becomes six spaces
-		// followed by the name.
-		newText += "      "+Playername;
-		Playerdata=newText;
+		// Playerdata is six spaces followed by the name.
+		Playerdata="      "+Playername;
 		int total=0;
 		// Only entries exactly equal to 1 count as earned. GaindACH is rewritten on every pass and
 		// ends holding the full count.
@@ -809,12 +806,12 @@ public class MNGRGUI : MonoBehaviour {
 				// Text must hold only the characters 0 to 9. The parsed digit indexes numTextures,
 				// so that array needs ten entries in digit order. A sign, a space or a decimal
 				// point makes int.Parse throw.
-				int num = int.Parse(string.Empty + numAR[i-1] );
-				xPos = ( numP.x - (numTextures[num].width  * sizeScale));
-				yPos = ( numP.y - (numTextures[num].height * sizeScale) );
-				numRect = new Rect(xPos, yPos, (numTextures[num].width  * sizeScale), (numTextures[num].height * sizeScale) );
-				GUI.DrawTexture(numRect, numTextures[num]); 		
-				numP.x = ( numP.x - ((numTextures[num].width  * sizeScale)*0.7f) );
+				int digit = int.Parse(string.Empty + numAR[i-1] );
+				xPos = ( numP.x - (numTextures[digit].width  * sizeScale));
+				yPos = ( numP.y - (numTextures[digit].height * sizeScale) );
+				numRect = new Rect(xPos, yPos, (numTextures[digit].width  * sizeScale), (numTextures[digit].height * sizeScale) );
+				GUI.DrawTexture(numRect, numTextures[digit]); 		
+				numP.x = ( numP.x - ((numTextures[digit].width  * sizeScale)*0.7f) );
 				
 			}
 		}

@@ -12,7 +12,6 @@ public class PlayerKillZone : MonoBehaviour
   {
     sphereCollider = (SphereCollider) gameObject.GetComponent(typeof(SphereCollider));
     timer = Time.timeSinceLevelLoad;
-    return;
   }
   
   public virtual void Update()
@@ -25,16 +24,12 @@ public class PlayerKillZone : MonoBehaviour
     // Uses the radius unscaled and centred on the transform, ignoring the collider's center
     // offset.
     playerCollider = Physics.OverlapSphere(transform.position, sphereCollider.radius);
-    int index = 0;
-    Collider[] colliders = playerCollider;
-    int length = colliders.Length;
-    for (; (index < length); index++)
+    for (int index = 0; index < playerCollider.Length; index++)
     {
-      if (colliders[index].gameObject.tag == "Player" && Cankill_Player)
+      if (playerCollider[index].gameObject.tag == "Player" && Cankill_Player)
       {
-        colliders[index].gameObject.SendMessage("Destroy");
+        playerCollider[index].gameObject.SendMessage("Destroy");
       }
     }
-    return;
   }
 }

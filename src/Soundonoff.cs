@@ -5,11 +5,10 @@ public class Soundonoff : UnityEngine.MonoBehaviour
 	// Use this for initialization
 	public virtual void Start()
 	{
-		bool muteFlag = true;
 		Adiolistner = (UnityEngine.AudioListener)GetComponent(typeof(UnityEngine.AudioListener));
 		// A true setting means muted: volume 0 silences every listener globally, since
 		// AudioListener.volume is static.
-		if (MNGRGUI.soundonoff == muteFlag)
+		if (MNGRGUI.soundonoff)
 			UnityEngine.AudioListener.volume = 0;
 		else
 			UnityEngine.AudioListener.volume = 1f;
@@ -18,10 +17,9 @@ public class Soundonoff : UnityEngine.MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		bool muteFlag = true;
 		// Re-read each frame so a change to the shared setting takes effect without restarting the
 		// scene.
-		if (MNGRGUI.soundonoff == muteFlag)
+		if (MNGRGUI.soundonoff)
 			UnityEngine.AudioListener.volume = 0;
 		else
 			UnityEngine.AudioListener.volume = 1f;

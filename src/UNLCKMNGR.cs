@@ -150,38 +150,37 @@ public class UNLCKMNGR : MonoBehaviour
 			this.sizeScale = this.sh1p * 0.03f;
 		}
 		this.lastunlockeditem = PlayerPrefs.GetString("lstactship");
-		string a = this.lastunlockeditem;
-		if (a == "Furball")
+		if (this.lastunlockeditem == "Furball")
 		{
 			UNLCKMNGR.Furball = true;
 			Unlocablemanager.ShipID = "Furball";
 		}
-		else if (a == "BodyBuilder")
+		else if (this.lastunlockeditem == "BodyBuilder")
 		{
 			UNLCKMNGR.BodyBuilder = true;
 			Unlocablemanager.ShipID = "BodyBuilder";
 		}
-		else if (a == "Cheerleader")
+		else if (this.lastunlockeditem == "Cheerleader")
 		{
 			UNLCKMNGR.Cheerleader = true;
 			Unlocablemanager.ShipID = "Cheerleader";
 		}
-		else if (a == "AngryRabit")
+		else if (this.lastunlockeditem == "AngryRabit")
 		{
 			UNLCKMNGR.AngryRabit = true;
 			Unlocablemanager.ShipID = "AngryRabit";
 		}
-		else if (a == "Hamerhead")
+		else if (this.lastunlockeditem == "Hamerhead")
 		{
 			UNLCKMNGR.Hamerhead = true;
 			Unlocablemanager.ShipID = "Hamerhead";
 		}
-		else if (a == "Peneat")
+		else if (this.lastunlockeditem == "Peneat")
 		{
 			UNLCKMNGR.Peneat = true;
 			Unlocablemanager.ShipID = "Peneat";
 		}
-		else if (a == "Pbear")
+		else if (this.lastunlockeditem == "Pbear")
 		{
 			UNLCKMNGR.Pbear = true;
 			Unlocablemanager.ShipID = "Pbear";
@@ -986,26 +985,25 @@ public class UNLCKMNGR : MonoBehaviour
 
 	public virtual void OnPurchaseSuccessful()
 	{
-		string a = this.ProductID;
-		if (a == "zzz.thousandcoins")
+		if (this.ProductID == "zzz.thousandcoins")
 		{
 			UNLCKMNGR.Coins += 1000;
 			this.ProductID = string.Empty;
 			PlayerPrefs.SetInt("Player coins", UNLCKMNGR.Coins);
 		}
-		else if (a == "zzz.fivethousandcoins")
+		else if (this.ProductID == "zzz.fivethousandcoins")
 		{
 			UNLCKMNGR.Coins += 5000;
 			this.ProductID = string.Empty;
 			PlayerPrefs.SetInt("Player coins", UNLCKMNGR.Coins);
 		}
-		else if (a == "zzz.tenthousandcoins")
+		else if (this.ProductID == "zzz.tenthousandcoins")
 		{
 			UNLCKMNGR.Coins += 10000;
 			this.ProductID = string.Empty;
 			PlayerPrefs.SetInt("Player coins", UNLCKMNGR.Coins);
 		}
-		else if (a == "zzz.fiftythousandcoins")
+		else if (this.ProductID == "zzz.fiftythousandcoins")
 		{
 			UNLCKMNGR.Coins += 50000;
 			this.ProductID = string.Empty;
@@ -1030,31 +1028,31 @@ public class UNLCKMNGR : MonoBehaviour
 
 	public virtual void PrintText(string text)
 	{
-		char[] array = text.ToCharArray();
-		Vector2 vector = default(Vector2);
+		char[] digits = text.ToCharArray();
+		Vector2 position = default(Vector2);
 		if (MNGRGUI.SmallScreen)
 		{
-			vector = new Vector2(this.sw1p * 21f, this.sh1p * 9f);
+			position = new Vector2(this.sw1p * 21f, this.sh1p * 9f);
 		}
 		else if (MNGRGUI.MediumScreen)
 		{
-			vector = new Vector2(this.sw1p * 21f, this.sh1p * 9.3f);
+			position = new Vector2(this.sw1p * 21f, this.sh1p * 9.3f);
 		}
 		else
 		{
-			vector = new Vector2(this.sw1p * 21f, this.sh1p * 9f);
+			position = new Vector2(this.sw1p * 21f, this.sh1p * 9f);
 		}
-		float width = 0f;
-		float height = 0f;
+		float x = 0f;
+		float y = 0f;
 		Rect screenRect = default(Rect);
-		for (int num = array.Length - 1; num >= 0; num--)
+		for (int i = digits.Length - 1; i >= 0; i--)
 		{
-			int index = int.Parse(string.Empty + array[num]);
-			width = vector.x - this.numTextures[index].width * this.sizeScale;
-			height = vector.y - this.numTextures[index].height * this.sizeScale;
-			screenRect = new Rect(width, height, this.numTextures[index].width * this.sizeScale, this.numTextures[index].height * this.sizeScale);
+			int index = int.Parse(string.Empty + digits[i]);
+			x = position.x - this.numTextures[index].width * this.sizeScale;
+			y = position.y - this.numTextures[index].height * this.sizeScale;
+			screenRect = new Rect(x, y, this.numTextures[index].width * this.sizeScale, this.numTextures[index].height * this.sizeScale);
 			GUI.DrawTexture(screenRect, this.numTextures[index]);
-			vector.x -= this.numTextures[index].width * this.sizeScale * 0.7f;
+			position.x -= this.numTextures[index].width * this.sizeScale * 0.7f;
 		}
 	}
 

@@ -101,93 +101,63 @@ public class bigmedusaboss_life : MonoBehaviour
 		// branch matches and the scale is left unchanged.
 		if(Totallife < 80)
 		{
-			float newVar = 0.1f;
-			Vector3 __barholder = barholder.transform.localScale;
-			float _barholder;
-			__barholder.x = _barholder = newVar;
-			Vector3 newVar2;
-			barholder.transform.localScale = newVar2 = __barholder;
+			Vector3 barScale = barholder.transform.localScale;
+			barScale.x = 0.1f;
+			barholder.transform.localScale = barScale;
 		}
 		else if(Totallife < 160)
 		{
-			float newVar3 = 0.2f;
-			Vector3 __barholder2 = barholder.transform.localScale;
-			float _barholder2;
-			__barholder2.x = _barholder2 = newVar3;
-			Vector3 newVar4;
-			barholder.transform.localScale = newVar4 = __barholder2;
+			Vector3 barScale = barholder.transform.localScale;
+			barScale.x = 0.2f;
+			barholder.transform.localScale = barScale;
 		}
 		else if(Totallife < 240)
 		{
-			float newVar5 = 0.3f;
-			Vector3 __barholder3 = barholder.transform.localScale;
-			float _barholder3;
-			__barholder3.x = _barholder3 = newVar5;
-			Vector3 newVar6;
-			barholder.transform.localScale = newVar6 = __barholder3;
+			Vector3 barScale = barholder.transform.localScale;
+			barScale.x = 0.3f;
+			barholder.transform.localScale = barScale;
 		}
 		else if(Totallife < 320)
 		{
-			float newVar7 = 0.4f;
-			Vector3 __barholder4 = barholder.transform.localScale;
-			float _barholder4;
-			__barholder4.x = _barholder4 = newVar7;
-			Vector3 newVar8;
-			barholder.transform.localScale = newVar8 = __barholder4;
+			Vector3 barScale = barholder.transform.localScale;
+			barScale.x = 0.4f;
+			barholder.transform.localScale = barScale;
 		}
 		else if(Totallife < 400)
 		{
-			float newVar9 = 0.5f;
-			Vector3 __barholder5 = barholder.transform.localScale;
-			float _barholder5;
-			__barholder5.x = _barholder5 = newVar9;
-			Vector3 newVar10;
-			barholder.transform.localScale = newVar10 = __barholder5;
+			Vector3 barScale = barholder.transform.localScale;
+			barScale.x = 0.5f;
+			barholder.transform.localScale = barScale;
 		}
 		else if(Totallife < 480)
 		{
-			float newVar11 = 0.6f;
-			Vector3 __barholder6 = barholder.transform.localScale;
-			float _barholder6;
-			__barholder6.x = _barholder6 = newVar11;
-			Vector3 newVar12;
-			barholder.transform.localScale = newVar12 = __barholder6;
+			Vector3 barScale = barholder.transform.localScale;
+			barScale.x = 0.6f;
+			barholder.transform.localScale = barScale;
 		}
 		else if(Totallife < 560)
 		{
-			float newVar13 = 0.7f;
-			Vector3 __barholder7 = barholder.transform.localScale;
-			float _barholder7;
-			__barholder7.x = _barholder7 = newVar13;
-			Vector3 newVar14;
-			barholder.transform.localScale = newVar14 = __barholder7;
+			Vector3 barScale = barholder.transform.localScale;
+			barScale.x = 0.7f;
+			barholder.transform.localScale = barScale;
 		}
 		else if(Totallife < 640)
 		{
-			float newVar15 = 0.8f;
-			Vector3 __barholder8 = barholder.transform.localScale;
-			float _barholder8;
-			__barholder8.x = _barholder8 = newVar15;
-			Vector3 newVar16;
-			barholder.transform.localScale = newVar16 = __barholder8;
+			Vector3 barScale = barholder.transform.localScale;
+			barScale.x = 0.8f;
+			barholder.transform.localScale = barScale;
 		}
 		else if(Totallife < 720)
 		{
-			float newVar17 = 0.9f;
-			Vector3 __barholder9 = barholder.transform.localScale;
-			float _barholder9;
-			__barholder9.x = _barholder9 = newVar17;
-			Vector3 newVar18;
-			barholder.transform.localScale = newVar18 = __barholder9;
+			Vector3 barScale = barholder.transform.localScale;
+			barScale.x = 0.9f;
+			barholder.transform.localScale = barScale;
 		}
 		else if(Totallife < 800)
 		{
-			 int newVar19 = 1;
-			Vector3 __barholder10 = barholder.transform.localScale;
-			float _barholder10;
-			__barholder10.x = _barholder10 = newVar19;
-			Vector3 newVar20;
-			barholder.transform.localScale = newVar20 = __barholder10;
+			 Vector3 barScale = barholder.transform.localScale;
+			 barScale.x = 1;
+			 barholder.transform.localScale = barScale;
 		}
 		
 		

@@ -105,19 +105,18 @@ public class blackholeenemy : MonoBehaviour
 	{
 		for (int i = 0; i < Enimyno; i++)
 		{
-			int num = UnityEngine.Random.Range(1, 3);
-			if (num == 1)
+			int choice = UnityEngine.Random.Range(1, 3);
+			if (choice == 1)
 			{
 				pref = pref2;
 			}
-			else if (num == 2)
+			else if (choice == 2)
 			{
 				pref = pref1;
 			}
 			steeringvehicle steeringvehicle = new steeringvehicle(pref);
 			// Round(value*5) gives 0..5 with the ends half as likely; default is unreachable.
-			int num2 = (int)Mathf.Round(UnityEngine.Random.value * 5f);
-			switch (num2)
+			switch ((int)Mathf.Round(UnityEngine.Random.value * 5f))
 			{
 			case 0:
 				steeringvehicle._position = new Vector3(0.1412859f, 0f, -3f);

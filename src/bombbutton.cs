@@ -26,19 +26,18 @@ public class bombbutton : UnityEngine.MonoBehaviour
             // The blast spawns here; without a Player object the last known position stays.
             playerposition = player.transform.position;
         }
-        int a = 0;
-        var i = Input.touches;
-        for (var w = ((System.Array)(i)).Length; a < w; a = checked(a + 1))
+        Touch[] touches = Input.touches;
+        for (int a = 0; a < touches.Length; a++)
         {
-            if (this.guiTexture.HitTest(i[a].position))
+            if (this.guiTexture.HitTest(touches[a].position))
             {
-                if (i[a].phase == TouchPhase.Began)
+                if (touches[a].phase == TouchPhase.Began)
                 {
                     tapTime = Time.timeSinceLevelLoad;
                     // A double tap needs two or more taps and a non-Began touch on the button no
                     // more than doubleTapTheshold before. The same cooldown and bomb count apply,
                     // and CurrentState must be 2.
-                    if (!(tapTime - lastTapTime > doubleTapTheshold) && i[a].tapCount >= 2 && !(Time.timeSinceLevelLoad <= this.lastBombTime + 0.5f) && gamemanager.Playerbomb > 0 && gamemanager.CurrentState == 2)
+                    if (!(tapTime - lastTapTime > doubleTapTheshold) && touches[a].tapCount >= 2 && !(Time.timeSinceLevelLoad <= this.lastBombTime + 0.5f) && gamemanager.Playerbomb > 0 && gamemanager.CurrentState == 2)
                     {
                         Instantiate(bombsound, transform.position, transform.rotation);
                         StartCoroutine(placebomb());
@@ -66,28 +65,21 @@ public class bombbutton : UnityEngine.MonoBehaviour
             camerashake.shakecamera1();
             Instantiate(this.bomb_prefab, this.playerposition, Quaternion.identity);
             gamemanager.Playerbomb = checked(gamemanager.Playerbomb - 1);
-            GameObject[] gos = null;
-            gos = GameObject.FindGameObjectsWithTag("Enimy");
+            GameObject[] gos = GameObject.FindGameObjectsWithTag("Enimy");
             int a = 0;
-            var i = gos;
-            var w = ((System.Array)(i)).Length;
-            while (a < w)
+            while (a < gos.Length)
             {
-                createparticle_ondestroy other = null;
-                other = (createparticle_ondestroy) i[a].GetComponent("createparticle_ondestroy");
+                createparticle_ondestroy other = (createparticle_ondestroy) gos[a].GetComponent("createparticle_ondestroy");
                 if (other)
                 {
                 }
                 a = checked(a + 1);
             }
-            GameObject[] gos2 = null;
-            gos2 = GameObject.FindGameObjectsWithTag("BossEnemy");
-            int x = 0;
-            var y = gos2;
-            for (var z = ((System.Array)(y)).Length; x < z; x = checked(x + 1))
+            GameObject[] gos2 = GameObject.FindGameObjectsWithTag("BossEnemy");
+            for (int x = 0; x < gos2.Length; x++)
             {
                 // Bosses without a Damage method are skipped without error.
-                y[x].SendMessage("Damage", SendMessageOptions.DontRequireReceiver);
+                gos2[x].SendMessage("Damage", SendMessageOptions.DontRequireReceiver);
             }
         }
         Invoke("Continue", 1);

@@ -32,7 +32,6 @@ public class circleEnimy : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
 		target = GameObject.FindWithTag("Player");
 		if (target != null)
 		{
@@ -65,9 +64,9 @@ public class circleEnimy : MonoBehaviour
 					{
 						specialsteeringvehicle.touchWall = true;
 					}
-					if (specialsteeringvehicle.touchWall == flag)
+					if (specialsteeringvehicle.touchWall)
 					{
-						if (specialsteeringvehicle.wanderswitch == flag)
+						if (specialsteeringvehicle.wanderswitch)
 						{
 							specialsteeringvehicle.thisObj.eulerAngles = specialsteeringvehicle._rotation;
 							specialsteeringvehicle.wander2();

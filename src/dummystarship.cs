@@ -31,14 +31,14 @@ public class dummystarship : MonoBehaviour
 	{
 		POSITIONS = new Array ();
 		Vector3 extents = Base.bounds.extents;
-		Vector3 __center = (Base.bounds.center + new Vector3 (extents.x, 0, extents.z));
-		Vector3 __min = (Base.bounds.center + new Vector3 (-extents.x, 0, -extents.z));
-		Vector3 __right = (Base.bounds.center + new Vector3 (extents.x, 0, -extents.z));
-		Vector3 __left = (Base.bounds.center + new Vector3 (-extents.x, 0, extents.z));
-		__center -= new Vector3 (0.3f, 0, 0.3f);
-		__min += new Vector3 (0.3f, 0, 0.5f);
-		__right -= new Vector3 (0.3f, 0, -0.3f);
-		__left -= new Vector3 (-0.3f, 0, 0.3f);
+		Vector3 topRight = (Base.bounds.center + new Vector3 (extents.x, 0, extents.z));
+		Vector3 bottomLeft = (Base.bounds.center + new Vector3 (-extents.x, 0, -extents.z));
+		Vector3 bottomRight = (Base.bounds.center + new Vector3 (extents.x, 0, -extents.z));
+		Vector3 topLeft = (Base.bounds.center + new Vector3 (-extents.x, 0, extents.z));
+		topRight -= new Vector3 (0.3f, 0, 0.3f);
+		bottomLeft += new Vector3 (0.3f, 0, 0.5f);
+		bottomRight -= new Vector3 (0.3f, 0, -0.3f);
+		topLeft -= new Vector3 (-0.3f, 0, 0.3f);
 		
 		int iterations = 5;
 		float x = 0;
@@ -49,7 +49,7 @@ public class dummystarship : MonoBehaviour
 		{
 			x += perIteration;
 
-			POSITIONS.Push(Vector3.Lerp(__center, __right, x));
+			POSITIONS.Push(Vector3.Lerp(topRight, bottomRight, x));
 		}
 
 		iterations = 5;
@@ -59,7 +59,7 @@ public class dummystarship : MonoBehaviour
 		for(int i = 1; i < iterations; i++)
 		{
 			x += perIteration;
-			POSITIONS.Push(Vector3.Lerp(__min, __left, x));
+			POSITIONS.Push(Vector3.Lerp(bottomLeft, topLeft, x));
 		}
 
 		iterations = 5;
@@ -69,7 +69,7 @@ public class dummystarship : MonoBehaviour
 		for(int i = 1; i < iterations; i++)
 		{
 			x += perIteration;
-			POSITIONS.Push(Vector3.Lerp(__center, __left, x));
+			POSITIONS.Push(Vector3.Lerp(topRight, topLeft, x));
 		}
 
 		iterations = 5;
@@ -79,7 +79,7 @@ public class dummystarship : MonoBehaviour
 		for(int i = 1; i < iterations; i++)
 		{
 			x += perIteration;
-			POSITIONS.Push(Vector3.Lerp(__min, __right, x));
+			POSITIONS.Push(Vector3.Lerp(bottomLeft, bottomRight, x));
 		}
 	
 		
@@ -96,7 +96,6 @@ public class dummystarship : MonoBehaviour
 	public virtual void Update ()
 	{
 
-		bool condition = true;
 		if(Input.GetKeyDown (KeyCode.R) )create(1);
 		
 		// Steering only runs in game state 2.
@@ -159,10 +158,10 @@ public class dummystarship : MonoBehaviour
 						
 						// touchWall stays true until no bullet exists, so a vehicle keeps
 						// wandering rather than fleeing after it reaches an edge.
-						if( (car.touchWall == condition))
+						if(car.touchWall)
 						{
 							car.thisObj.eulerAngles = car._rotation;
-							if( (car.wanderswitch == condition))
+							if(car.wanderswitch)
 							{
 								car.wander2();
 								car.Move();

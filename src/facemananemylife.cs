@@ -71,82 +71,73 @@ public class facemananemylife : MonoBehaviour
 		// and gives width 0.4.
 		if (Totallife < 10)
 		{
-			float _t0 = 0.1f;
-			Vector3 _t1 = barholder.transform.localScale;
-			_t1.x = _t0;
-			barholder.transform.localScale = _t1;
+			Vector3 barScale = barholder.transform.localScale;
+			barScale.x = 0.1f;
+			barholder.transform.localScale = barScale;
 		}
 		else
 		{
 			if (Totallife < 20)
 			{
-				float _t2 = 0.2f;
-				Vector3 _t3 = barholder.transform.localScale;
-				_t3.x = _t2;
-				barholder.transform.localScale = _t3;
+				Vector3 barScale = barholder.transform.localScale;
+				barScale.x = 0.2f;
+				barholder.transform.localScale = barScale;
 			}
 			else
 			{
 				if (Totallife < 30)
 				{
-					float _t4 = 0.3f;
-					Vector3 _t5 = barholder.transform.localScale;
-					_t5.x = _t4;
-					barholder.transform.localScale = _t5;
+					Vector3 barScale = barholder.transform.localScale;
+					barScale.x = 0.3f;
+					barholder.transform.localScale = barScale;
 				}
 				else
 				{
 					if (Totallife < 40)
 					{
-						float _t6 = 0.4f;
-						Vector3 _t7 = barholder.transform.localScale;
-						_t7.x = _t6;
-						barholder.transform.localScale = _t7;
+						Vector3 barScale = barholder.transform.localScale;
+						barScale.x = 0.4f;
+						barholder.transform.localScale = barScale;
 					}
 					else
 					{
 						if (Totallife < 50)
 						{
-							float _t8 = 0.5f;
-							Vector3 _t9 = barholder.transform.localScale;
-							_t9.x = _t8;
-							barholder.transform.localScale = _t9;
+							Vector3 barScale = barholder.transform.localScale;
+							barScale.x = 0.5f;
+							barholder.transform.localScale = barScale;
 						}
 						else
 						{
 							if (Totallife < 60)
 							{
-								float _t10 = 0.6f;
-								Vector3 _t11 = barholder.transform.localScale;
-								_t11.x = _t10;
-								barholder.transform.localScale = _t11;
+								Vector3 barScale = barholder.transform.localScale;
+								barScale.x = 0.6f;
+								barholder.transform.localScale = barScale;
 							}
 							else
 							{
 								if (Totallife < 70)
 								{
-									float _t12 = 0.7f;
-									Vector3 _t13 = barholder.transform.localScale;
-									_t13.x = _t12;
-									barholder.transform.localScale = _t13;
+									Vector3 barScale = barholder.transform.localScale;
+									barScale.x = 0.7f;
+									barholder.transform.localScale = barScale;
 								}
 								else
 								{
 									if (Totallife < 80)
 									{
-										float _t14 = 0.8f;
-										Vector3 _t15 = barholder.transform.localScale;
-										_t15.x = _t14;
-										barholder.transform.localScale = _t15;
+										Vector3 barScale = barholder.transform.localScale;
+										barScale.x = 0.8f;
+										barholder.transform.localScale = barScale;
 									}
 									else
 									{
 										if (Totallife < 90)
 										{
-											float _t16 = 0.9f;
-											Vector3 _t17 = barholder.transform.localScale;
-											_t17.x = _t16;
-											barholder.transform.localScale = _t17;
+											Vector3 barScale = barholder.transform.localScale;
+											barScale.x = 0.9f;
+											barholder.transform.localScale = barScale;
 										}
 										else
 										{
@@ -154,10 +145,9 @@ public class facemananemylife : MonoBehaviour
 											// keeps its scene width until the first hit.
 											if (Totallife < 100)
 											{
-												int _t18 = 1;
-												Vector3 _t19 = barholder.transform.localScale;
-												_t19.x = _t18;
-												barholder.transform.localScale = _t19;
+												Vector3 barScale = barholder.transform.localScale;
+												barScale.x = 1;
+												barholder.transform.localScale = barScale;
 											}
 										}
 									}

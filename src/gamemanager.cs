@@ -544,13 +544,13 @@ public class gamemanager : UnityEngine.MonoBehaviour {
                UnityEngine.PlayerPrefs.SetInt("PHSR",playerScore);
                hsupdate.StartCoroutine_Auto(hsupdate.postScore(playername,playerScore));
            }
-        int ie = 0;
+        int earned = 0;
         // Counts achievements whose flag is 1 and posts that total.
         for(int w=0;w<Achievementmanager.TOTACH.Length; w ++){
             if(Achievementmanager.TOTACH[w] == 1)
-                ie ++;
+                earned ++;
         }
-        hsupdate.StartCoroutine_Auto(hsupdate.postach(playername,ie));
+        hsupdate.StartCoroutine_Auto(hsupdate.postach(playername,earned));
 		    UnityEngine.GameObject DelJoyStick = null;
         DelJoyStick = UnityEngine.GameObject.FindGameObjectWithTag("Joystick");
         // Removes the joystick so no input reaches the game-over screen.
@@ -567,12 +567,12 @@ public class gamemanager : UnityEngine.MonoBehaviour {
                UnityEngine.PlayerPrefs.SetInt("PHSR",playerScore);
                hsupdate.StartCoroutine_Auto(hsupdate.postScore(playername,playerScore));
            }
-        int ie = 0;
+        int earned = 0;
         for(int w=0;w<Achievementmanager.TOTACH.Length; w ++){
             if(Achievementmanager.TOTACH[w] == 1)
-                ie ++;
+                earned ++;
         }
-        hsupdate.StartCoroutine_Auto(hsupdate.postach(playername,ie));
+        hsupdate.StartCoroutine_Auto(hsupdate.postach(playername,earned));
 
 	}
 	

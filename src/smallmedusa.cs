@@ -78,14 +78,13 @@ public class smallmedusa : MonoBehaviour
 			wander = true;
 			seek = false;
 		}
-		int num = 0;
-		for (; num < Vehicles.length; num++)
+		for (int i = 0; i < Vehicles.length; i++)
 		{
-			steeringvehicle steeringvehicle = Vehicles[num] as steeringvehicle;
+			steeringvehicle steeringvehicle = Vehicles[i] as steeringvehicle;
 			if (steeringvehicle.thisObj == null)
 			{
-				Vehicles.RemoveAt(num);
-				num--;
+				Vehicles.RemoveAt(i);
+				i--;
 			}
 			else if (seek)
 			{

@@ -45,16 +45,16 @@ public class specialEnemycreator : MonoBehaviour
 		}
 		if (cancreateBlackhole && !(Time.timeSinceLevelLoad <= lastdeadTime + 1f))
 		{
-			int num = UnityEngine.Random.Range(1, 3);
+			int count = UnityEngine.Random.Range(1, 3);
 			UnityEngine.Object.Instantiate(blackholeappears, base.transform.position, base.transform.rotation);
-			blackhole.create(num);
+			blackhole.create(count);
 			cancreateBlackhole = false;
 			blackholeSpawned = true;
 		}
 		if (cancraeteSmallmedusa && !(Time.timeSinceLevelLoad <= lastdeadTime + 1f))
 		{
-			int num2 = UnityEngine.Random.Range(1, 3);
-			smallMedusaScript.create(num2);
+			int count = UnityEngine.Random.Range(1, 3);
+			smallMedusaScript.create(count);
 			cancraeteSmallmedusa = false;
 			smallMedusaSpawned = true;
 		}

@@ -47,50 +47,50 @@ public class starship : MonoBehaviour
 		float t = 0 ;
 		float dt = 1.0f / steps ;
 		{
-			int _e = 1;
+			int i = 1;
 			// Starting at 1 with t advanced first gives t of 0.2, 0.4, 0.6, 0.8; the endpoints 0
 			// and 1 are never pushed.
-			while (_e < steps)
+			while (i < steps)
 			{
 				t+=dt;
 				POSITIONS.Push(Vector3.Lerp(a, c, t));
-				_e+=1;
+				i+=1;
 			}
 		}
 		steps = 5;
 		t = 0;
 		dt = 1.0f / steps;
 		{
-			int _f = 1;
-			while (_f < steps)
+			int i = 1;
+			while (i < steps)
 			{
 				t+=dt;
 				POSITIONS.Push(Vector3.Lerp(b, d, t));
-				_f+=1;
+				i+=1;
 			}
 		}
 		steps = 5;
 		t = 0;
 		dt = 1.0f / steps;
 		{
-			int _g = 1;
-			while (_g < steps)
+			int i = 1;
+			while (i < steps)
 			{
 				t+=dt;
 				POSITIONS.Push(Vector3.Lerp(a, d, t));
-				_g+=1;
+				i+=1;
 			}
 		}
 		steps = 5;
 		t = 0;
 		dt = 1.0f / steps;
 		{
-			int _h = 1;
-			while (_h < steps)
+			int i = 1;
+			while (i < steps)
 			{
 				t+=dt;
 				POSITIONS.Push(Vector3.Lerp(b, c, t));
-				_h+=1;
+				i+=1;
 			}
 		}
 	}
@@ -123,32 +123,32 @@ public class starship : MonoBehaviour
 			// Throws if no object is tagged Player, since target is used without a null check.
 			_targetPosition = target.transform.position;
 			{
-				int _j = 0;
-				while (_j < Vehicles.length)
+				int i = 0;
+				while (i < Vehicles.length)
 				{
-					steeringvehicle Ship = Vehicles[_j]as steeringvehicle;
+					steeringvehicle Ship = Vehicles[i]as steeringvehicle;
 					// A destroyed ship is dropped; continue skips the increment so the shifted
 					// next element is not missed.
 					if((Ship.thisObj==null)) 
 					{
-						 Vehicles.RemoveAt(_j);
+						 Vehicles.RemoveAt(i);
 						 continue;
 					}
 					if(Bullets.Length>0)
 					{
 						{
-							int _k = 0;
+							int j = 0;
 							// Flee and Move run once per bullet, so with several bullets a ship
 							// moves several steps in one frame.
-							while (_k < Bullets.Length)
+							while (j < Bullets.Length)
 							{
 								Ship.thisObj.eulerAngles = Ship._rotation;
-								print( Bullets[_k].rigidbody.velocity);
-								Vector3 futureBulletPosition = new Vector3( (Bullets[_k].transform.position.x+3*Bullets[_k].rigidbody.velocity.x), 0,  (Bullets[_k].transform.position.z+3*Bullets[_k].rigidbody.velocity.z));
+								print( Bullets[j].rigidbody.velocity);
+								Vector3 futureBulletPosition = new Vector3( (Bullets[j].transform.position.x+3*Bullets[j].rigidbody.velocity.x), 0,  (Bullets[j].transform.position.z+3*Bullets[j].rigidbody.velocity.z));
 								Ship._edgeBehaviour = vehicle.BOUNCE ;
 								Ship.flee(futureBulletPosition);
 								Ship.Move();
-								_k+=1;
+								j+=1;
 							}
 						}
 					}
@@ -159,7 +159,7 @@ public class starship : MonoBehaviour
 						Ship.seek(_targetPosition);
 						Ship.Move();
 					}
-					_j+=1;
+					i+=1;
 				}
 			}
 		}
@@ -169,20 +169,20 @@ public class starship : MonoBehaviour
 	{
 		// Works on a copy so removing used points leaves POSITIONS intact; each call spawns at
 		// distinct points, and asking for more than 16 runs out of points.
-		Array L = new Array(POSITIONS);
+		Array clone = new Array(POSITIONS);
 		{
-			int _l = 0;
-			while (_l < Enimyno)
+			int i = 0;
+			while (i < Enimyno)
 			{
-				index = Random.Range(0, L.length);
-				steeringvehicle vec = new steeringvehicle(pref);
-				vec._position = (Vector3)L[index];
-				L.RemoveAt(index);
-				vec._velocity = new Vector3( 0.9f,  0,  0.9f);
-				vec._maxspeed = 0.02f;
-				vec._edgeBehaviour = vehicle.BOUNCE ;
-				Vehicles.Push(vec);
-				_l+=1;
+				index = Random.Range(0, clone.length);
+				steeringvehicle ship = new steeringvehicle(pref);
+				ship._position = (Vector3)clone[index];
+				clone.RemoveAt(index);
+				ship._velocity = new Vector3( 0.9f,  0,  0.9f);
+				ship._maxspeed = 0.02f;
+				ship._edgeBehaviour = vehicle.BOUNCE ;
+				Vehicles.Push(ship);
+				i+=1;
 			}
 		}
 	}

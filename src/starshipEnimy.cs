@@ -30,8 +30,6 @@ public class starshipEnimy : MonoBehaviour
     //updates Vehicles position and rotation
     public void Update()
     {
-        // Constant true; the wall checks below compare the flags against it.
-        bool touchwall = true;
         target = GameObject.FindWithTag("Player");//update location of player
         if (target != null)
             _targetPosition = target.transform.position;
@@ -84,10 +82,10 @@ public class starshipEnimy : MonoBehaviour
                      
                     }
                     //wander code that makes sure starship does not leave play ares
-                    if (s.touchWall == touchwall)
+                    if (s.touchWall)
                     {
                         s.thisObj.eulerAngles = s._rotation;
-                        if (s.wanderswitch == touchwall)
+                        if (s.wanderswitch)
                         {
                             s.thisObj.eulerAngles = s._rotation;
                             s.wander4();
