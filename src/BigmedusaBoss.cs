@@ -20,7 +20,7 @@ public class BigmedusaBoss : MonoBehaviour
 	
 	public virtual void  Update (){
 		
-		if(gamemanager.CurrentState == 2){
+		if(gamemanager.CurrentState == (int)GameState.RUNNING){
 			
 			//find Gameobject by tag
 			target = GameObject.FindWithTag("Player");
@@ -45,7 +45,7 @@ public class BigmedusaBoss : MonoBehaviour
 				}
 			}
 		}
-		else if(gamemanager.CurrentState == 0 || gamemanager.CurrentState == 3){
+		else if(gamemanager.CurrentState == (int)GameState.STARTED || gamemanager.CurrentState == (int)GameState.OVER){
 			
 			//get currentVehicle					
 			var currentVehicle1 = Vehicle;

@@ -42,9 +42,9 @@ public class EnemySpwanController : MonoBehaviour {
 
 	public virtual void Update()
 	{
-		if (gamemanager.CurrentState == 4 || gamemanager.bomonexplotion)
+		if (gamemanager.CurrentState == (int)GameState.PAUSE || gamemanager.bomonexplotion)
 			return;
-		if (gamemanager.CurrentState == 2 && EnemiesOnField <= 0 && GameObject.FindWithTag("BossEnemy") == null)
+		if (gamemanager.CurrentState == (int)GameState.RUNNING && EnemiesOnField <= 0 && GameObject.FindWithTag("BossEnemy") == null)
 			nextwave();
 	}
 

@@ -22,7 +22,7 @@ public class SquareBossEnimy : MonoBehaviour
 	public virtual void Update()
 	{
 		
-		if (gamemanager.CurrentState == 2)
+		if (gamemanager.CurrentState == (int)GameState.RUNNING)
 		{
 			
 			//find Gameobject by tag
@@ -59,7 +59,7 @@ public class SquareBossEnimy : MonoBehaviour
 				}
 			}
 		}
-		else if (gamemanager.CurrentState == 0 || gamemanager.CurrentState == 3)
+		else if (gamemanager.CurrentState == (int)GameState.STARTED || gamemanager.CurrentState == (int)GameState.OVER)
 		{
 			
 			//get currentVehicle					

@@ -23,7 +23,7 @@ public class TriangleBossEnimy : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		if (gamemanager.CurrentState == 2)
+		if (gamemanager.CurrentState == (int)GameState.RUNNING)
 		{
 			
 			//find Gameobject by tag
@@ -60,7 +60,7 @@ public class TriangleBossEnimy : MonoBehaviour
 				}
 			}
 		}
-		else if (gamemanager.CurrentState == 0 || gamemanager.CurrentState == 3)
+		else if (gamemanager.CurrentState == (int)GameState.STARTED || gamemanager.CurrentState == (int)GameState.OVER)
 		{
 			
 			//get currentVehicle					

@@ -45,12 +45,12 @@ public class blackholeenemy : MonoBehaviour
 	}
 
 	/// <summary>
-	/// State 2 chases the player with flocking; states 0 and 3 only wander; state 4 freezes
+	/// RUNNING chases the player with flocking; STARTED and OVER only wander; PAUSE freezes
 	/// everything.
 	/// </summary>
 	public virtual void Update()
 	{
-		if (gamemanager.CurrentState == 2)
+		if (gamemanager.CurrentState == (int)GameState.RUNNING)
 		{
 			target = GameObject.FindWithTag("Player");
 			if (target != null)
@@ -58,9 +58,9 @@ public class blackholeenemy : MonoBehaviour
 				_targetPosition = target.transform.position;
 			}
 		}
-		if (gamemanager.CurrentState != 4)
+		if (gamemanager.CurrentState != (int)GameState.PAUSE)
 		{
-			if (gamemanager.CurrentState == 2)
+			if (gamemanager.CurrentState == (int)GameState.RUNNING)
 			{
 				for (int i = 0; i < Vehicles.length; i++)
 				{
@@ -79,7 +79,7 @@ public class blackholeenemy : MonoBehaviour
 				}
 				return;
 			}
-			if (gamemanager.CurrentState != 0 && gamemanager.CurrentState != 3)
+			if (gamemanager.CurrentState != (int)GameState.STARTED && gamemanager.CurrentState != (int)GameState.OVER)
 			{
 				return;
 			}

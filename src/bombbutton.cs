@@ -36,8 +36,8 @@ public class bombbutton : UnityEngine.MonoBehaviour
                     tapTime = Time.timeSinceLevelLoad;
                     // A double tap needs two or more taps and a non-Began touch on the button no
                     // more than doubleTapTheshold before. The same cooldown and bomb count apply,
-                    // and CurrentState must be 2.
-                    if (!(tapTime - lastTapTime > doubleTapTheshold) && touches[a].tapCount >= 2 && !(Time.timeSinceLevelLoad <= this.lastBombTime + 0.5f) && gamemanager.Playerbomb > 0 && gamemanager.CurrentState == 2)
+                    // and CurrentState must be RUNNING.
+                    if (!(tapTime - lastTapTime > doubleTapTheshold) && touches[a].tapCount >= 2 && !(Time.timeSinceLevelLoad <= this.lastBombTime + 0.5f) && gamemanager.Playerbomb > 0 && gamemanager.CurrentState == (int)GameState.RUNNING)
                     {
                         Instantiate(bombsound, transform.position, transform.rotation);
                         StartCoroutine(placebomb());

@@ -28,7 +28,7 @@ public class circleEnimy : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Player and bullet lookups run before the state 4 check, so they happen even while frozen.
+	/// Player and bullet lookups run before the PAUSE check, so they happen even while frozen.
 	/// </summary>
 	public virtual void Update()
 	{
@@ -39,7 +39,7 @@ public class circleEnimy : MonoBehaviour
 		}
 		Bullet = GameObject.FindWithTag("Bullets");
 		Bullets = GameObject.FindGameObjectsWithTag("Bullets");
-		if (gamemanager.CurrentState == 4)
+		if (gamemanager.CurrentState == (int)GameState.PAUSE)
 		{
 			return;
 		}

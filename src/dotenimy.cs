@@ -51,7 +51,7 @@ public class dotenimy : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (gamemanager.CurrentState == 4)
+		if (gamemanager.CurrentState == (int)GameState.PAUSE)
 		{
 			return;
 		}

@@ -44,7 +44,7 @@ public class dotscreator : MonoBehaviour
 		{
 			dotScript.create();
 		}
-		if (gamemanager.CurrentState == 4 || gamemanager.bomonexplotion)
+		if (gamemanager.CurrentState == (int)GameState.PAUSE || gamemanager.bomonexplotion)
 		{
 			return;
 		}

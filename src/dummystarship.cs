@@ -98,8 +98,8 @@ public class dummystarship : MonoBehaviour
 
 		if(Input.GetKeyDown (KeyCode.R) )create(1);
 		
-		// Steering only runs in game state 2.
-		if(gamemanager.CurrentState == 2)
+		// Steering only runs while RUNNING.
+		if(gamemanager.CurrentState == (int)GameState.RUNNING)
 		{
 			target = GameObject.FindWithTag("Player");
 			_targetPosition = target.transform.position;

@@ -31,7 +31,7 @@ public class flowerEnimy : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (gamemanager.CurrentState == 4)
+		if (gamemanager.CurrentState == (int)GameState.PAUSE)
 		{
 			return;
 		}

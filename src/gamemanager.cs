@@ -37,10 +37,10 @@ public class gamemanager : UnityEngine.MonoBehaviour {
 	public HScontroller hsupdate;
 	public UnityScript.Lang.Array rnd = new UnityScript.Lang.Array(2, 3, 4, 5, 6, 7);
 	/// <summary>
-	/// Values used here: 0 while a respawn is pending, 1 to ask Update for a respawn, 2 while
-	/// playing, 3 at game over, 4 while paused.
+	/// A GameState: STARTED while a respawn is pending, PLAYERDIED to ask Update for a respawn,
+	/// RUNNING while playing, OVER at game over, PAUSE while paused.
 	/// </summary>
-	static public int CurrentState = 0;
+	static public int CurrentState = (int)GameState.STARTED;
 	static public int multipliers;
 	static public int no_killedenemies;
     static public int randomnumber;
@@ -94,7 +94,7 @@ public class gamemanager : UnityEngine.MonoBehaviour {
 		_RandomSwitch = false;
 		Playerlife = 3;	
 		Playerbomb = 3;
-		CurrentState = 2;
+		CurrentState = (int)GameState.RUNNING;
 		gameOver = false;
 		ADDPPG = true;
 		TotalbombAchieved = 0;
@@ -149,8 +149,8 @@ public class gamemanager : UnityEngine.MonoBehaviour {
         PlayerHighScore = UnityEngine.PlayerPrefs.GetInt("PHSR");
         // Sends the stored high score once at level start.
         hsupdate.StartCoroutine_Auto(hsupdate.postScore(playername,PlayerHighScore));
-        CurrentState = 2;
-        CurrentState = 2;
+        CurrentState = (int)GameState.RUNNING;
+        CurrentState = (int)GameState.RUNNING;
         // Each unlocked weapon below overwrites bulletid, so the highest unlocked one becomes the
         // starting weapon.
         if( Unlocablemanager.newulckgun != 0)
@@ -189,8 +189,8 @@ public class gamemanager : UnityEngine.MonoBehaviour {
         if(UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape)) 
             UnityEngine.Application.Quit();
         // timeScale is rewritten every frame from the state, so pausing only needs CurrentState
-        // set to 4.
-        if(CurrentState == 4)
+        // set to PAUSE.
+        if(CurrentState == (int)GameState.PAUSE)
             UnityEngine.Time.timeScale = 0;
         else
             UnityEngine.Time.timeScale = 1;
@@ -215,20 +215,20 @@ public class gamemanager : UnityEngine.MonoBehaviour {
         // level because of its ADDPPG flag.
         if(Playerlife <= 0){
             Invoke("GameOvr",0.5f);
-			CurrentState= 3;
+			CurrentState= (int)GameState.OVER;
 			AddCPPL();	
 		}
-		// State 1 is a respawn request from elsewhere. Moving to state 0 first keeps the coroutine
-		// from starting twice.
-		if(CurrentState == 1){
-			CurrentState = 0; 
+		// PLAYERDIED is a respawn request from elsewhere. Moving to STARTED first keeps the
+		// coroutine from starting twice.
+		if(CurrentState == (int)GameState.PLAYERDIED){
+			CurrentState = (int)GameState.STARTED; 
             StartCoroutine(RespawnPlayer());
         }
         // While playing, a missing Player object with lives left starts a respawn.
-        if(CurrentState == 2){
+        if(CurrentState == (int)GameState.RUNNING){
 			target = UnityEngine.GameObject.FindWithTag("Player");
 			if(target == null && Playerlife > 0){
-				CurrentState = 0; 
+				CurrentState = (int)GameState.STARTED; 
 				StartCoroutine(RespawnPlayer());
 			}
 		}
@@ -270,13 +270,13 @@ public class gamemanager : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual void OnGUI()
 	{
-        if(CurrentState == 2){
+        if(CurrentState == (int)GameState.RUNNING){
             if(IsLayoutSmall == true){
         // Pausing also hides the joystick. Resume shows it again.
         if(UnityEngine.GUI.Button(new UnityEngine.Rect(sw1p * 4, sh1p * 7, 50, 50),string.Empty,Pausebutton))
         {
             UnityEngine.Time.timeScale = 0;
-            CurrentState = 4;
+            CurrentState = (int)GameState.PAUSE;
             joystick.SetActiveRecursively(false);
         }
             }
@@ -284,7 +284,7 @@ public class gamemanager : UnityEngine.MonoBehaviour {
         if(UnityEngine.GUI.Button(new UnityEngine.Rect(sw1p * 5, sh1p * 11, 75, 75),string.Empty,Pausebutton))
         {
             UnityEngine.Time.timeScale = 0;
-            CurrentState = 4;
+            CurrentState = (int)GameState.PAUSE;
             joystick.SetActiveRecursively(false);
         }
             }
@@ -292,19 +292,19 @@ public class gamemanager : UnityEngine.MonoBehaviour {
         if(UnityEngine.GUI.Button(new UnityEngine.Rect(sw1p * 5, sh1p * 10, 90, 90),string.Empty,Pausebutton))
         {
             UnityEngine.Time.timeScale = 0;
-            CurrentState = 4;
+            CurrentState = (int)GameState.PAUSE;
             joystick.SetActiveRecursively(false);
         }
             }
         }
-	    if(CurrentState == 4){
+	    if(CurrentState == (int)GameState.PAUSE){
             if(IsLayoutSmall == true){
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(sw1p * 13, sh1p * 4,350, 350), pausevindow);
         if(UnityEngine.GUI.Button(new UnityEngine.Rect(sw1p * 28, sh1p * 36,200, 70),string.Empty,resume))
         {
             UnityEngine.Time.timeScale = 1;
             joystick.SetActiveRecursively(true);    
-            CurrentState = 2;
+            CurrentState = (int)GameState.RUNNING;
         }   
         if(UnityEngine.GUI.Button(new UnityEngine.Rect(sw1p * 28, sh1p * 56,200, 70),string.Empty,restart))
         {
@@ -325,7 +325,7 @@ public class gamemanager : UnityEngine.MonoBehaviour {
         {
             UnityEngine.Time.timeScale = 1;
             joystick.SetActiveRecursively(true); 
-            CurrentState = 2;
+            CurrentState = (int)GameState.RUNNING;
         }   
         if(UnityEngine.GUI.Button(new UnityEngine.Rect(sw1p * 30, sh1p * 52,300, 100),string.Empty,restart))
         {
@@ -344,7 +344,7 @@ public class gamemanager : UnityEngine.MonoBehaviour {
         {
             UnityEngine.Time.timeScale = 1;
             joystick.SetActiveRecursively(true);    
-            CurrentState = 2;
+            CurrentState = (int)GameState.RUNNING;
         }   
         if(UnityEngine.GUI.Button(new UnityEngine.Rect(sw1p * 34, sh1p * 52,300, 100),string.Empty,restart))
         {
@@ -363,7 +363,7 @@ public class gamemanager : UnityEngine.MonoBehaviour {
         {
             UnityEngine.Time.timeScale = 1;
             joystick.SetActiveRecursively(true);    
-            CurrentState = 2;
+            CurrentState = (int)GameState.RUNNING;
         }   
         if(UnityEngine.GUI.Button(new UnityEngine.Rect(sw1p * 34, sh1p * 44,300, 100),string.Empty,restart))
         {
@@ -515,7 +515,7 @@ public class gamemanager : UnityEngine.MonoBehaviour {
 				while(respawn == null ) 
     			  respawn = (UnityEngine.Transform)UnityEngine.Object.Instantiate(PLAYER,PlayerLastPlace, UnityEngine.Quaternion.identity);
 					UnityEngine.Object.Instantiate(plrsound, PlayerLastPlace, UnityEngine.Quaternion.identity);
-					CurrentState = 2;
+					CurrentState = (int)GameState.RUNNING;
 					// Losing a life resets the multiplier and starts a new kill target.
 					multipliers = 1;
 					randomnumber = UnityEngine.Random.Range(100,150);
@@ -705,7 +705,7 @@ public class gamemanager : UnityEngine.MonoBehaviour {
      /// </summary>
      public virtual void GameOvr()
      {
-         CurrentState = 3;
+         CurrentState = (int)GameState.OVER;
          gameOver = true;
      }
 }

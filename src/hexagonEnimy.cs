@@ -24,7 +24,7 @@ public class hexagonEnimy : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The player position refreshes even while state 4 freezes movement.
+	/// The player position refreshes even while PAUSE freezes movement.
 	/// </summary>
 	public virtual void Update()
 	{
@@ -33,7 +33,7 @@ public class hexagonEnimy : MonoBehaviour
 		{
 			_targetPosition = target.transform.position;
 		}
-		if (gamemanager.CurrentState == 4)
+		if (gamemanager.CurrentState == (int)GameState.PAUSE)
 		{
 			return;
 		}

@@ -29,8 +29,8 @@ public class redorbsEnemy : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Only state 2 runs, which also makes the state 4 check below unreachable.
-		if (gamemanager.CurrentState != 2)
+		// Only RUNNING runs, which also makes the PAUSE check below unreachable.
+		if (gamemanager.CurrentState != (int)GameState.RUNNING)
 		{
 			return;
 		}
@@ -39,7 +39,7 @@ public class redorbsEnemy : MonoBehaviour
 		{
 			_targetPosition = target.transform.position;
 		}
-		if (gamemanager.CurrentState == 4)
+		if (gamemanager.CurrentState == (int)GameState.PAUSE)
 		{
 			return;
 		}

@@ -41,8 +41,8 @@ public class smallmedusa : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// In state 4 these enemies keep wandering instead of freezing.
-		if (gamemanager.CurrentState == 4)
+		// In PAUSE these enemies keep wandering instead of freezing.
+		if (gamemanager.CurrentState == (int)GameState.PAUSE)
 		{
 			for (int j = 0; j < Vehicles.length; j++)
 			{

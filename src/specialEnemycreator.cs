@@ -33,7 +33,7 @@ public class specialEnemycreator : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (gamemanager.CurrentState == 4 || gamemanager.bomonexplotion)
+		if (gamemanager.CurrentState == (int)GameState.PAUSE || gamemanager.bomonexplotion)
 		{
 			return;
 		}

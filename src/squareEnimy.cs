@@ -19,8 +19,8 @@ public class squareEnimy : MonoBehaviour
     //updates Vehicles position and rotation
     public void Update()
     {
-        // State 4 freezes every square; nothing moves or gets removed until the state changes.
-        if(gamemanager.CurrentState != 4)
+        // PAUSE freezes every square; nothing moves or gets removed until the state changes.
+        if(gamemanager.CurrentState != (int)GameState.PAUSE)
         for (int i = 0; i < Vehicles.length; i++)
         {
             steeringvehicle s = Vehicles[i] as steeringvehicle;

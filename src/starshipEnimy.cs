@@ -35,8 +35,8 @@ public class starshipEnimy : MonoBehaviour
             _targetPosition = target.transform.position;
         Bullet = GameObject.FindWithTag("Bullets");//update location of bullet
         Bullets = GameObject.FindGameObjectsWithTag("Bullets");//update locations of bullets
-        // State 4 freezes every ship; nothing moves or gets removed until the state changes.
-        if (gamemanager.CurrentState != 4)
+        // PAUSE freezes every ship; nothing moves or gets removed until the state changes.
+        if (gamemanager.CurrentState != (int)GameState.PAUSE)
             for (int i = 0; i < Vehicles.length; i++)
             {
                 specialsteeringvehicle s = Vehicles[i] as specialsteeringvehicle;

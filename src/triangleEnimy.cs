@@ -20,13 +20,13 @@ public class triangleEnimy : MonoBehaviour
     //updates Vehicles position and rotation
     public void Update()
     {
-        // The player is looked up only outside state 4; the stored position is still refreshed
+        // The player is looked up only outside PAUSE; the stored position is still refreshed
         // whenever a target is held.
-        if (gamemanager.CurrentState != 4)
+        if (gamemanager.CurrentState != (int)GameState.PAUSE)
             target = GameObject.FindWithTag("Player");
         if (target != null)
             _targetPosition = target.transform.position;
-        if (gamemanager.CurrentState != 4)
+        if (gamemanager.CurrentState != (int)GameState.PAUSE)
             for (int i = 0; i < Vehicles.length; i++)
             {
                 steeringvehicle s = Vehicles[i] as steeringvehicle;
