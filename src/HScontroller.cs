@@ -25,7 +25,7 @@ public class HScontroller : MonoBehaviour {
 		{
 			PlayerPrefs.SetString("PLNM", name);
 			MNGRGUI.Playername = name;
-			MNGRGUI.CurrentScreen = 1;
+			MNGRGUI.CurrentScreen = (int)MenuScreen.MAINMENU;
 			MNGRGUI.LOAD_UI();
 		}
 		else

@@ -12,8 +12,8 @@ public class MNGRGUI : MonoBehaviour {
 	public Vector2 rowSize;
 	public Vector2 windowMargin;
 	public Vector2 listMargin;
-    public static int CurrentScreen=1;
-    public static int ScoreSubScreen=0;
+    public static int CurrentScreen=(int)MenuScreen.MAINMENU;
+    public static int ScoreSubScreen=(int)HighScoreScreen.SCORES;
     private Rect windowRect;
     
     public static Texture2D drawMenu;
@@ -113,13 +113,13 @@ public class MNGRGUI : MonoBehaviour {
             Playername = PlayerPrefs.GetString("PLNM");
             PlayerHighScore = PlayerPrefs.GetInt("PHSR");
             // CurrentScreen is static, so it survives a scene reload. With no stored name, the
-            // name entry screen is shown first. Screen 2 is kept when coming back to this scene,
+            // name entry screen is shown first. SHOP is kept when coming back to this scene,
             // and every other value resets to the title.
             if(Playername==string.Empty)
-              CurrentScreen=0;
-		    else if(CurrentScreen==2)
-               CurrentScreen=2;
-           else CurrentScreen=1;
+              CurrentScreen=(int)MenuScreen.USERNAME;
+		    else if(CurrentScreen==(int)MenuScreen.SHOP)
+               CurrentScreen=(int)MenuScreen.SHOP;
+           else CurrentScreen=(int)MenuScreen.MAINMENU;
         // All layout uses percentage units. On an 800x480 screen, sw1p is 8 and sh1p is 4.8, so
         // sw1p*40.5 is 324 px.
         sw1p = Screen.width/100.0f;     
@@ -139,13 +139,13 @@ public class MNGRGUI : MonoBehaviour {
       	Resources.UnloadUnusedAssets();
       	
       	//******username Canvas ******//
-      	if(CurrentScreen==0)
+      	if(CurrentScreen==(int)MenuScreen.USERNAME)
       	{
           drawMenu=(Texture2D)Resources.Load("Textures/GUIScreen/1024_600/ZZZ_Username_baseplate");
         }
         
         //****Menu Canvas******//
-        else if(CurrentScreen==1)
+        else if(CurrentScreen==(int)MenuScreen.MAINMENU)
         {
            		if(SmallScreen)
              	drawMenu=(Texture2D)Resources.Load("Textures/GUIScreen/320_480/ZZZ_titlescreen_Baseplate");
@@ -158,17 +158,17 @@ public class MNGRGUI : MonoBehaviour {
         }
         
         //*******score Canvas*******//
-        else if(CurrentScreen==2)
+        else if(CurrentScreen==(int)MenuScreen.SHOP)
         {
-        	      // Screen 2 draws nothing here. The shop loads its own UI through UNLCKMNGR.
+        	      // SHOP draws nothing here. The shop loads its own UI through UNLCKMNGR.
         	      return;
         }
-        else if(CurrentScreen==4)
+        else if(CurrentScreen==(int)MenuScreen.HIGHSCORES)
         {
         	
-        	   	// Scores and stats share screen 4. ScoreSubScreen must be set before this call to
+        	   	// Scores and stats share HIGHSCORES. ScoreSubScreen must be set before this call to
         	   	// get the right baseplate.
-        	   	if(ScoreSubScreen==0)
+        	   	if(ScoreSubScreen==(int)HighScoreScreen.SCORES)
         	   	{
         	   	if(SmallScreen)
              	drawMenu=(Texture2D)Resources.Load("Textures/GUIScreen/320_480/ZZZ_scorescreen_Baseplate");
@@ -177,7 +177,7 @@ public class MNGRGUI : MonoBehaviour {
 		     	else
 			    drawMenu=(Texture2D)Resources.Load("Textures/GUIScreen/1024_600/ZZZ_scorescreen_baseplate");
 			   	}
-			   	else if(ScoreSubScreen==1)
+			   	else if(ScoreSubScreen==(int)HighScoreScreen.STATUS)
 			   	{
 			   	if(SmallScreen)
              	drawMenu=(Texture2D)Resources.Load("Textures/GUIScreen/320_480/ZZZ_StatsScreen_baseplate");
@@ -187,7 +187,7 @@ public class MNGRGUI : MonoBehaviour {
 			    drawMenu=(Texture2D)Resources.Load("Textures/GUIScreen/1024_600/ZZZ_statsscreen_baseplate");
 			   	}
         }
-        else if(CurrentScreen==3)
+        else if(CurrentScreen==(int)MenuScreen.HOWTOPLAY)
         {
         	if(SmallScreen)
              	drawMenu=(Texture2D)Resources.Load("Textures/GUIScreen/320_480/ZZZ_Help");
@@ -203,7 +203,7 @@ public class MNGRGUI : MonoBehaviour {
 		
       public void OnGUI()
       {
-      	if(CurrentScreen==0)
+      	if(CurrentScreen==(int)MenuScreen.USERNAME)
       	{
 
 	     GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height),drawMenu);
@@ -249,7 +249,7 @@ public class MNGRGUI : MonoBehaviour {
 	        }
 	     }
         }
-        else if(CurrentScreen==1)
+        else if(CurrentScreen==(int)MenuScreen.MAINMENU)
         {
          
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height),drawMenu);
@@ -270,15 +270,15 @@ public class MNGRGUI : MonoBehaviour {
             if(GUI.Button(new Rect(sw1p*40.5f,sh1p*56,sw1p*26,sh1p*9.5f),string.Empty,shopbutton))
             {
                 // The shop UI is loaded before switching, so it is ready on the first frame of
-                // screen 2.
+                // SHOP.
                 UNLCKMNGR.LOAD_UI();
-	        	CurrentScreen=2;
+	        	CurrentScreen=(int)MenuScreen.SHOP;
 
             }
             if(GUI.Button(new Rect(sw1p*40.5f,sh1p*69,sw1p*26,sh1p*10),string.Empty,scorebutton))
             {
-	        	CurrentScreen=4;
-	        	ScoreSubScreen=0;
+	        	CurrentScreen=(int)MenuScreen.HIGHSCORES;
+	        	ScoreSubScreen=(int)HighScoreScreen.SCORES;
                 LOAD_UI();
 	        	// numRows sets the scroll content height (numRows * rowSize.y). The score list
 	        	// uses a different row count per resolution, and the stats list uses 40.
@@ -286,7 +286,7 @@ public class MNGRGUI : MonoBehaviour {
 	        }	
 	        if(GUI.Button(new Rect(sw1p*40.5f,sh1p*82,sw1p*26,sh1p*10),string.Empty,howtoplaybutton))
             {
-	        	CurrentScreen=3;
+	        	CurrentScreen=(int)MenuScreen.HOWTOPLAY;
                 LOAD_UI();
 	        }	
             }
@@ -303,19 +303,19 @@ public class MNGRGUI : MonoBehaviour {
             {
 
                 UNLCKMNGR.LOAD_UI();
-	        	CurrentScreen=2;
+	        	CurrentScreen=(int)MenuScreen.SHOP;
 
             }
             if(GUI.Button(new Rect(sw1p*40.5f,sh1p*69,sw1p*26,sh1p*10),string.Empty,scorebutton))
            {
-	        	CurrentScreen=4;
-	        	ScoreSubScreen=0;
+	        	CurrentScreen=(int)MenuScreen.HIGHSCORES;
+	        	ScoreSubScreen=(int)HighScoreScreen.SCORES;
                 LOAD_UI();
 	        	numRows=571;
 	        }	
 	        if(GUI.Button(new Rect(sw1p*40.5f,sh1p*82,sw1p*26,sh1p*10),string.Empty,howtoplaybutton))
             {
-	        	CurrentScreen=3;
+	        	CurrentScreen=(int)MenuScreen.HOWTOPLAY;
                 LOAD_UI();
 	        }	
             }else
@@ -329,38 +329,38 @@ public class MNGRGUI : MonoBehaviour {
             if(GUI.Button(new Rect(sw1p*41.21f,sh1p*52,sw1p*25,sh1p*10.15f),string.Empty,shopbutton))
             {
                 UNLCKMNGR.LOAD_UI();
-	        	CurrentScreen=2;
+	        	CurrentScreen=(int)MenuScreen.SHOP;
 
             }
             if(GUI.Button(new Rect(sw1p*41.21f,sh1p*65.5f,sw1p*25,sh1p*10.15f),string.Empty,scorebutton))
            {
-	        	CurrentScreen=4;
-	        	ScoreSubScreen=0;
+	        	CurrentScreen=(int)MenuScreen.HIGHSCORES;
+	        	ScoreSubScreen=(int)HighScoreScreen.SCORES;
                 LOAD_UI();
 	        	numRows=571;
 	        }	
 	        if(GUI.Button(new Rect(sw1p*41.21f,sh1p*77.34f,sw1p*25,sh1p*10.15f),string.Empty,howtoplaybutton))
             {
-	        	CurrentScreen=3;
+	        	CurrentScreen=(int)MenuScreen.HOWTOPLAY;
                 LOAD_UI();
 	        }	
 	        }
         }
-      else if(CurrentScreen==2)
+      else if(CurrentScreen==(int)MenuScreen.SHOP)
       {
        	  return;	
       }
-      else if(CurrentScreen==4)
+      else if(CurrentScreen==(int)MenuScreen.HIGHSCORES)
       {
           	GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height),drawMenu);
-	        if(ScoreSubScreen==0)
+	        if(ScoreSubScreen==(int)HighScoreScreen.SCORES)
 	        {
         	// windowRect is the screen minus windowMargin on every side. TouchToRowIndex subtracts
         	// the same margin.
         	windowRect = new Rect(windowMargin.x, windowMargin.y, Screen.width-(2*windowMargin.x), Screen.height-(2*windowMargin.y));
             DoWindow(0);
 	        }
-	        else if(ScoreSubScreen==1)
+	        else if(ScoreSubScreen==(int)HighScoreScreen.STATUS)
 	        {
 	        	// Stats labels are drawn outside the scroll view so they stay fixed while the
 	        	// ticks below them scroll.
@@ -370,7 +370,7 @@ public class MNGRGUI : MonoBehaviour {
 	        
              if(GUI.Button(new Rect(sw1p*84.24f,sh1p*0.13f,sw1p*13.76f,sh1p*12.3f),string.Empty,Backbutton))
              {
-	        	CurrentScreen=1;
+	        	CurrentScreen=(int)MenuScreen.MAINMENU;
                 LOAD_UI();
 	        }
 	        
@@ -378,7 +378,7 @@ public class MNGRGUI : MonoBehaviour {
 	        // by both lists and is not reset.
 	        if(GUI.Button(new Rect(sw1p*5.24f,sh1p*12.04f,sw1p*22.05f,sh1p*13.7f),string.Empty,Hidebutton))
             {
-	          ScoreSubScreen=0;
+	          ScoreSubScreen=(int)HighScoreScreen.SCORES;
 	          LOAD_UI();
 	         if(SmallScreen)
                 numRows=429;
@@ -389,7 +389,7 @@ public class MNGRGUI : MonoBehaviour {
 	        }	
 	        if(GUI.Button(new Rect(sw1p*28.5f,sh1p*12.04f,sw1p*22.05f,sh1p*13.7f),string.Empty,Hidebutton))
             {
-	          ScoreSubScreen=1;
+	          ScoreSubScreen=(int)HighScoreScreen.STATUS;
 	          LOAD_UI();
 	          numRows=40;
                   // The achievement count is recomputed only when the stats tab is pressed, not on
@@ -399,12 +399,12 @@ public class MNGRGUI : MonoBehaviour {
 	        
 
       }
-      else if(CurrentScreen==3)
+      else if(CurrentScreen==(int)MenuScreen.HOWTOPLAY)
 	      {
             GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height),drawMenu);
 	     	if(GUI.Button(new Rect(sw1p*84.24f,sh1p*0.13f,sw1p*13.76f,sh1p*12.3f),string.Empty,Backbutton))
              {
-	        	CurrentScreen=1;
+	        	CurrentScreen=(int)MenuScreen.MAINMENU;
                 LOAD_UI();
 	        }
 	      }
@@ -445,10 +445,10 @@ public class MNGRGUI : MonoBehaviour {
 		// Back or Escape quits from the title screen. From any other screen it returns to the
 		// title and reloads its baseplate.
 		if(Input.GetKeyDown(KeyCode.Escape))
-        if(CurrentScreen==1)
+        if(CurrentScreen==(int)MenuScreen.MAINMENU)
         Application.Quit();
         else {
-        CurrentScreen=1;
+        CurrentScreen=(int)MenuScreen.MAINMENU;
                 LOAD_UI();
         }
 

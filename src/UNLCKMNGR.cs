@@ -102,9 +102,9 @@ public class UNLCKMNGR : MonoBehaviour
 
 	public GUIStyle chrbackbutton;
 
-	public static int CurrentScreen = 3;
+	public static int CurrentScreen = (int)ShopScreen.SPECIAL;
 
-	public static int CharacterPage = 0;
+	public static int CharacterPage = (int)CharacterSlot.FIRST;
 
 	public virtual void Start()
 	{
@@ -129,12 +129,12 @@ public class UNLCKMNGR : MonoBehaviour
 		this.Mau5headUnlocked = PlayerPrefs.GetInt("Mau5headUnlocked");
 		this.sw1p = Screen.width / 100f;
 		this.sh1p = Screen.height / 100f;
-		if (UNLCKMNGR.CurrentScreen == 2)
+		if (UNLCKMNGR.CurrentScreen == (int)ShopScreen.WEAPON)
 		{
 		}
 		else
 		{
-			UNLCKMNGR.CurrentScreen = 3;
+			UNLCKMNGR.CurrentScreen = (int)ShopScreen.SPECIAL;
 		}
 		UNLCKMNGR.LOAD_UI();
 		if (MNGRGUI.SmallScreen)
@@ -215,7 +215,7 @@ public class UNLCKMNGR : MonoBehaviour
 	public static void LOAD_UI()
 	{
 		Resources.UnloadUnusedAssets();
-		if (UNLCKMNGR.CurrentScreen == 0)
+		if (UNLCKMNGR.CurrentScreen == (int)ShopScreen.COIN)
 		{
 			if (MNGRGUI.SmallScreen)
 			{
@@ -230,9 +230,9 @@ public class UNLCKMNGR : MonoBehaviour
 				UNLCKMNGR.drawMenu = (Texture2D)Resources.Load("Textures/GUIScreen/1024_600/ZZZ_shoppingcoins_Baseplate");
 			}
 		}
-		else if (UNLCKMNGR.CurrentScreen == 1)
+		else if (UNLCKMNGR.CurrentScreen == (int)ShopScreen.CHARACTORS)
 		{
-			if (UNLCKMNGR.CharacterPage == 0)
+			if (UNLCKMNGR.CharacterPage == (int)CharacterSlot.FIRST)
 			{
 				if (MNGRGUI.SmallScreen)
 				{
@@ -247,7 +247,7 @@ public class UNLCKMNGR : MonoBehaviour
 					UNLCKMNGR.drawMenu = (Texture2D)Resources.Load("Textures/GUIScreen/1024_600/ZZZ_shopingcharacter_baseplate01");
 				}
 			}
-			else if (UNLCKMNGR.CharacterPage == 1)
+			else if (UNLCKMNGR.CharacterPage == (int)CharacterSlot.SECOND)
 			{
 				if (MNGRGUI.SmallScreen)
 				{
@@ -263,7 +263,7 @@ public class UNLCKMNGR : MonoBehaviour
 				}
 			}
 		}
-		else if (UNLCKMNGR.CurrentScreen == 2)
+		else if (UNLCKMNGR.CurrentScreen == (int)ShopScreen.WEAPON)
 		{
 			if (MNGRGUI.SmallScreen)
 			{
@@ -278,7 +278,7 @@ public class UNLCKMNGR : MonoBehaviour
 				UNLCKMNGR.drawMenu = (Texture2D)Resources.Load("Textures/GUIScreen/1024_600/ZZZ_shopingweapon_baseplate");
 			}
 		}
-		else if (UNLCKMNGR.CurrentScreen == 3)
+		else if (UNLCKMNGR.CurrentScreen == (int)ShopScreen.SPECIAL)
 		{
 			if (MNGRGUI.SmallScreen)
 			{
@@ -297,7 +297,7 @@ public class UNLCKMNGR : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		if (MNGRGUI.CurrentScreen == 1 && this.Addunlocked != 1)
+		if (MNGRGUI.CurrentScreen == (int)MenuScreen.MAINMENU && this.Addunlocked != 1)
 		{
 			if (MNGRGUI.SmallScreen)
 			{
@@ -351,9 +351,9 @@ public class UNLCKMNGR : MonoBehaviour
 				}
 			}
 		}
-		if (MNGRGUI.CurrentScreen == 2)
+		if (MNGRGUI.CurrentScreen == (int)MenuScreen.SHOP)
 		{
-			if (UNLCKMNGR.CurrentScreen == 0)
+			if (UNLCKMNGR.CurrentScreen == (int)ShopScreen.COIN)
 			{
 				GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), UNLCKMNGR.drawMenu);
 				if (GUI.Button(new Rect(this.sw1p * 10.25f, this.sh1p * 50f, this.sw1p * 14.76f, this.sh1p * 7.7f), string.Empty, this.buybuttonstyle))
@@ -377,16 +377,16 @@ public class UNLCKMNGR : MonoBehaviour
 					this._SKAPI.SendMessage("Purchase", "zzz.fiftythousandcoins");
 				}
 			}
-			else if (UNLCKMNGR.CurrentScreen == 1)
+			else if (UNLCKMNGR.CurrentScreen == (int)ShopScreen.CHARACTORS)
 			{
-				if (UNLCKMNGR.CharacterPage == 0)
+				if (UNLCKMNGR.CharacterPage == (int)CharacterSlot.FIRST)
 				{
 					GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), UNLCKMNGR.drawMenu);
 					if (MNGRGUI.SmallScreen)
 					{
 						if (GUI.Button(new Rect(this.sh1p * 80f, this.sh1p * 90f, this.sw1p * 12f, this.sh1p * 12f), string.Empty, this.chrnextbutton))
 						{
-							UNLCKMNGR.CharacterPage = 1;
+							UNLCKMNGR.CharacterPage = (int)CharacterSlot.SECOND;
 							UNLCKMNGR.LOAD_UI();
 						}
 					}
@@ -394,13 +394,13 @@ public class UNLCKMNGR : MonoBehaviour
 					{
 						if (GUI.Button(new Rect(this.sh1p * 93f, this.sh1p * 90f, this.sw1p * 12f, this.sh1p * 12f), string.Empty, this.chrnextbutton))
 						{
-							UNLCKMNGR.CharacterPage = 1;
+							UNLCKMNGR.CharacterPage = (int)CharacterSlot.SECOND;
 							UNLCKMNGR.LOAD_UI();
 						}
 					}
 					else if (GUI.Button(new Rect(this.sh1p * 92f, this.sh1p * 88f, this.sw1p * 12f, this.sh1p * 12f), string.Empty, this.chrnextbutton))
 					{
-						UNLCKMNGR.CharacterPage = 1;
+						UNLCKMNGR.CharacterPage = (int)CharacterSlot.SECOND;
 						UNLCKMNGR.LOAD_UI();
 					}
 					UNLCKMNGR.Jawsilla = GUI.Toggle(new Rect(this.sw1p * 25.8f, this.sh1p * 51.38f, this.sw1p * 17f, this.sh1p * 6.98f), UNLCKMNGR.Jawsilla, " ", this.unlockstyle);
@@ -548,14 +548,14 @@ public class UNLCKMNGR : MonoBehaviour
 						Unlocablemanager.ShipID = "Jawsilla";
 					}
 				}
-				if (UNLCKMNGR.CharacterPage == 1)
+				if (UNLCKMNGR.CharacterPage == (int)CharacterSlot.SECOND)
 				{
 					GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), UNLCKMNGR.drawMenu);
 					if (MNGRGUI.SmallScreen)
 					{
 						if (GUI.Button(new Rect(this.sh1p * 53f, this.sh1p * 90f, this.sw1p * 12f, this.sh1p * 12f), string.Empty, this.chrbackbutton))
 						{
-							UNLCKMNGR.CharacterPage = 0;
+							UNLCKMNGR.CharacterPage = (int)CharacterSlot.FIRST;
 							UNLCKMNGR.LOAD_UI();
 						}
 					}
@@ -563,13 +563,13 @@ public class UNLCKMNGR : MonoBehaviour
 					{
 						if (GUI.Button(new Rect(this.sh1p * 62f, this.sh1p * 90f, this.sw1p * 12f, this.sh1p * 12f), string.Empty, this.chrbackbutton))
 						{
-							UNLCKMNGR.CharacterPage = 0;
+							UNLCKMNGR.CharacterPage = (int)CharacterSlot.FIRST;
 							UNLCKMNGR.LOAD_UI();
 						}
 					}
 					else if (GUI.Button(new Rect(this.sh1p * 60f, this.sh1p * 88f, this.sw1p * 12f, this.sh1p * 12f), string.Empty, this.chrbackbutton))
 					{
-						UNLCKMNGR.CharacterPage = 0;
+						UNLCKMNGR.CharacterPage = (int)CharacterSlot.FIRST;
 						UNLCKMNGR.LOAD_UI();
 					}
 					if (this.AngryRabitUnlocked == 0)
@@ -747,7 +747,7 @@ public class UNLCKMNGR : MonoBehaviour
 					}
 				}
 			}
-			else if (UNLCKMNGR.CurrentScreen == 2)
+			else if (UNLCKMNGR.CurrentScreen == (int)ShopScreen.WEAPON)
 			{
 				GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), UNLCKMNGR.drawMenu);
 				if (this.RainbowBlasterUnlocked == 0)
@@ -883,7 +883,7 @@ public class UNLCKMNGR : MonoBehaviour
 					}
 				}
 			}
-			else if (UNLCKMNGR.CurrentScreen == 3)
+			else if (UNLCKMNGR.CurrentScreen == (int)ShopScreen.SPECIAL)
 			{
 				GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), UNLCKMNGR.drawMenu);
 				if (GUI.Button(new Rect(this.sw1p * 65f, this.sh1p * 64f, this.sw1p * 14.76f, this.sh1p * 7.7f), string.Empty, this.buybuttonstyle))
@@ -915,29 +915,29 @@ public class UNLCKMNGR : MonoBehaviour
 			{
 				if (GUI.Button(new Rect(this.sw1p * 84.24f, this.sh1p * 0.13f, this.sw1p * 13.76f, this.sh1p * 12.3f), string.Empty, this.Backbutton))
 				{
-					UNLCKMNGR.CurrentScreen = 3;
+					UNLCKMNGR.CurrentScreen = (int)ShopScreen.SPECIAL;
 					PlayerPrefs.SetString("lstactship", Unlocablemanager.ShipID);
-					MNGRGUI.CurrentScreen = 1;
+					MNGRGUI.CurrentScreen = (int)MenuScreen.MAINMENU;
 					MNGRGUI.LOAD_UI();
 				}
 				if (GUI.Button(new Rect(this.sw1p * 4.4f, this.sh1p * 16.14f, this.sw1p * 23.24f, this.sh1p * 16.8f), string.Empty, this.Hidebutton))
 				{
-					UNLCKMNGR.CurrentScreen = 0;
+					UNLCKMNGR.CurrentScreen = (int)ShopScreen.COIN;
 					UNLCKMNGR.LOAD_UI();
 				}
 				if (GUI.Button(new Rect(this.sw1p * 27.24f, this.sh1p * 16.14f, this.sw1p * 23.24f, this.sh1p * 16.8f), string.Empty, this.Hidebutton))
 				{
-					UNLCKMNGR.CurrentScreen = 1;
+					UNLCKMNGR.CurrentScreen = (int)ShopScreen.CHARACTORS;
 					UNLCKMNGR.LOAD_UI();
 				}
 				if (GUI.Button(new Rect(this.sw1p * 49.9f, this.sh1p * 16.14f, this.sw1p * 23.24f, this.sh1p * 16.8f), string.Empty, this.Hidebutton))
 				{
-					UNLCKMNGR.CurrentScreen = 2;
+					UNLCKMNGR.CurrentScreen = (int)ShopScreen.WEAPON;
 					UNLCKMNGR.LOAD_UI();
 				}
 				if (GUI.Button(new Rect(this.sw1p * 72.75f, this.sh1p * 16.14f, this.sw1p * 23.24f, this.sh1p * 16.8f), string.Empty, this.Hidebutton))
 				{
-					UNLCKMNGR.CurrentScreen = 3;
+					UNLCKMNGR.CurrentScreen = (int)ShopScreen.SPECIAL;
 					UNLCKMNGR.LOAD_UI();
 				}
 			}
@@ -945,29 +945,29 @@ public class UNLCKMNGR : MonoBehaviour
 			{
 				if (GUI.Button(new Rect(this.sw1p * 84.24f, this.sh1p * 0.1f, this.sw1p * 13.76f, this.sh1p * 12.3f), string.Empty, this.Backbutton))
 				{
-					UNLCKMNGR.CurrentScreen = 3;
+					UNLCKMNGR.CurrentScreen = (int)ShopScreen.SPECIAL;
 					PlayerPrefs.SetString("lstactship", Unlocablemanager.ShipID);
-					MNGRGUI.CurrentScreen = 1;
+					MNGRGUI.CurrentScreen = (int)MenuScreen.MAINMENU;
 					MNGRGUI.LOAD_UI();
 				}
 				if (GUI.Button(new Rect(this.sw1p * 4.4f, this.sh1p * 13f, this.sw1p * 23.24f, this.sh1p * 16.8f), string.Empty, this.Hidebutton))
 				{
-					UNLCKMNGR.CurrentScreen = 0;
+					UNLCKMNGR.CurrentScreen = (int)ShopScreen.COIN;
 					UNLCKMNGR.LOAD_UI();
 				}
 				if (GUI.Button(new Rect(this.sw1p * 27.24f, this.sh1p * 13f, this.sw1p * 23.24f, this.sh1p * 16.8f), string.Empty, this.Hidebutton))
 				{
-					UNLCKMNGR.CurrentScreen = 1;
+					UNLCKMNGR.CurrentScreen = (int)ShopScreen.CHARACTORS;
 					UNLCKMNGR.LOAD_UI();
 				}
 				if (GUI.Button(new Rect(this.sw1p * 49.9f, this.sh1p * 13f, this.sw1p * 23.24f, this.sh1p * 16.8f), string.Empty, this.Hidebutton))
 				{
-					UNLCKMNGR.CurrentScreen = 2;
+					UNLCKMNGR.CurrentScreen = (int)ShopScreen.WEAPON;
 					UNLCKMNGR.LOAD_UI();
 				}
 				if (GUI.Button(new Rect(this.sw1p * 72.75f, this.sh1p * 13f, this.sw1p * 23.24f, this.sh1p * 16.8f), string.Empty, this.Hidebutton))
 				{
-					UNLCKMNGR.CurrentScreen = 3;
+					UNLCKMNGR.CurrentScreen = (int)ShopScreen.SPECIAL;
 					UNLCKMNGR.LOAD_UI();
 				}
 			}
@@ -1063,16 +1063,16 @@ public class UNLCKMNGR : MonoBehaviour
 
 	public virtual void mgrcoins(string message)
 	{
-		if (MNGRGUI.CurrentScreen != 2)
+		if (MNGRGUI.CurrentScreen != (int)MenuScreen.SHOP)
 		{
-			MNGRGUI.CurrentScreen = 2;
+			MNGRGUI.CurrentScreen = (int)MenuScreen.SHOP;
 			MNGRGUI.LOAD_UI();
-			UNLCKMNGR.CurrentScreen = 0;
+			UNLCKMNGR.CurrentScreen = (int)ShopScreen.COIN;
 			UNLCKMNGR.LOAD_UI();
 		}
 		else
 		{
-			UNLCKMNGR.CurrentScreen = 0;
+			UNLCKMNGR.CurrentScreen = (int)ShopScreen.COIN;
 			UNLCKMNGR.LOAD_UI();
 		}
 	}

@@ -84,7 +84,7 @@ public class Unlocables : MonoBehaviour
 	//1 = ships
 	//2 = weappons
 	//3 = coins 
-	public int cScr = 0;
+	public int cScr = (int)PurchaseCategory.SPECIAL;
 	
 	
 	//iap
@@ -120,30 +120,30 @@ public class Unlocables : MonoBehaviour
 	//scripte state changes starts here
 		if (specialswitch)
 		{
-		cScr = 0;
+		cScr = (int)PurchaseCategory.SPECIAL;
 		
 		}else if(shipswitch)
 		{
-		cScr = 1;
+		cScr = (int)PurchaseCategory.SHIP;
 		}else if(weaponswitch)
 		{
-		cScr = 2;
+		cScr = (int)PurchaseCategory.WEAPON;
 		}else if(coinswitch)
 		{
-		cScr = 3;
+		cScr = (int)PurchaseCategory.COIN;
 		}
 		
-		if (cScr == 0){
+		if (cScr == (int)PurchaseCategory.SPECIAL){
 		
 		specialswitch = true;
 		
-		}else if(cScr == 1)
+		}else if(cScr == (int)PurchaseCategory.SHIP)
 		{
 		shipswitch = true;
-		}else if(cScr == 2)
+		}else if(cScr == (int)PurchaseCategory.WEAPON)
 		{
 		weaponswitch = true;
-		}else if(cScr == 3)
+		}else if(cScr == (int)PurchaseCategory.COIN)
 		{
 		coinswitch = true;
 		}
@@ -208,13 +208,13 @@ public class Unlocables : MonoBehaviour
 
    public void OnGUI()
    {
-   		if(MNGRGUI.CurrentScreen == 10)
+   		if(MNGRGUI.CurrentScreen == (int)ScreenId.UNLOCKABLES)
    		{
    			GUI.Label (new Rect(400, 30,400, 20), "YOU CURRENTLY HAVE :" + Coins + "  COINS");
    			GUI.Label (new Rect(400, 50,400, 20), " result = " + purhaseresult);
    			if (GUI.Button(new Rect(600 ,10 , 254, 82),"back "))
 			{
-			MNGRGUI.CurrentScreen = 0;
+			MNGRGUI.CurrentScreen = (int)ScreenId.MAINMENU;
 			}
    		windowRect = new Rect(windowMargin.x, windowMargin.y, Screen.width - (2*windowMargin.x), Screen.height - (2*windowMargin.y));
    		DoWindow (0);
@@ -281,7 +281,7 @@ coinswitch = GUI.Toggle ( new Rect(683,80,211,79 ),coinswitch," ",coinsstyle);
   
      	
      	//special start
-      if (cScr == 0)
+      if (cScr == (int)PurchaseCategory.SPECIAL)
       {
       
       
@@ -291,7 +291,7 @@ coinswitch = GUI.Toggle ( new Rect(683,80,211,79 ),coinswitch," ",coinsstyle);
       
       
     
- if (cScr == 1)
+ if (cScr == (int)PurchaseCategory.SHIP)
       {
       	
       	GUI.DrawTexture(new Rect( 10, 10, 205, 132), Pinkship);
@@ -442,7 +442,7 @@ coinswitch = GUI.Toggle ( new Rect(683,80,211,79 ),coinswitch," ",coinsstyle);
       
       }//ship slection ends
 
-if (cScr == 2)
+if (cScr == (int)PurchaseCategory.WEAPON)
       {
       
 
@@ -537,7 +537,7 @@ if (cScr == 2)
 		}
       }
 	
-	if (cScr == 3)
+	if (cScr == (int)PurchaseCategory.COIN)
       {
        	
       	GUI.DrawTexture(new Rect( 10, 10,507, 124), coin1000);

@@ -468,8 +468,8 @@ public class gamemanager : UnityEngine.MonoBehaviour {
             if(UnityEngine.GUI.Button(new UnityEngine.Rect((sw1p * 20), (sh1p * 67), (sw1p * 60), (sh1p * 18)),string.Empty,Weaponstab))
             {
                 // Tells the menu scene to open on its weapons screen after level 0 loads.
-                MNGRGUI.CurrentScreen = 2;
-                UNLCKMNGR.CurrentScreen = 2;
+                MNGRGUI.CurrentScreen = (int)MenuScreen.SHOP;
+                UNLCKMNGR.CurrentScreen = (int)ShopScreen.WEAPON;
                 UnityEngine.Application.LoadLevel(0);
             }
 	        if(UnityEngine.GUI.Button(new UnityEngine.Rect((sw1p * 15), (sh1p * 84), (sw1p * 32), (sh1p * 13)),string.Empty,FBbutton))
@@ -485,8 +485,8 @@ public class gamemanager : UnityEngine.MonoBehaviour {
 		        UnityEngine.Application.LoadLevel(0);
             if(UnityEngine.GUI.Button(new UnityEngine.Rect((sw1p * 17.5f), (sh1p * 67), (sw1p * 60.5f), (sh1p * 18)),string.Empty,Weaponstab))
             {
-                MNGRGUI.CurrentScreen = 2;
-                UNLCKMNGR.CurrentScreen = 2;
+                MNGRGUI.CurrentScreen = (int)MenuScreen.SHOP;
+                UNLCKMNGR.CurrentScreen = (int)ShopScreen.WEAPON;
                 UnityEngine.Application.LoadLevel(0);
             }
 	        if(UnityEngine.GUI.Button(new UnityEngine.Rect((sw1p * 18), (sh1p * 85.5f), (sw1p * 30), (sh1p * 13)),string.Empty,FBbutton))

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Explicit values fix each category's integer; the order differs from PurchaseCategory, so they
 /// cannot be cast between.
 /// </summary>
-internal enum USCR
+internal enum ShopScreen
 {
     COIN =0,
     CHARACTORS=1,
