@@ -68,7 +68,7 @@ public class flashingtext : MonoBehaviour
 		Invoke("TurnOff", 2);
 	}
 	
-	public virtual void ShowFlashText4()
+	public virtual void EXTBOMB()
 	{
 		guiTexture.texture = flashingTex[4];
 		Alpha = 0.4f;

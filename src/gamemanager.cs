@@ -253,7 +253,7 @@ public class gamemanager : UnityEngine.MonoBehaviour {
     	if(playerScore > nextBombScore){
 			Playerbomb ++;
 			nextBombScore = nextBombScore + 150000;
-			flasshingtext.ShowFlashText4();
+			flasshingtext.EXTBOMB();
 		}
 		// Extra lives follow a fixed schedule: one at every 100000 points.
 		if(playerScore > nextPlayerScore){
