@@ -26,7 +26,7 @@ public class ArenaTests
 	{
 		using (var g = Game.Arena(("PHSR", 500), ("RBW", 1)))
 		{
-			Assert.Equal((2, 3, 3), (gamemanager.CurrentState, gamemanager.Playerlife, gamemanager.Playerbomb));
+			Assert.Equal(((int)GameState.RUNNING, 3, 3), (gamemanager.CurrentState, gamemanager.Playerlife, gamemanager.Playerbomb));
 			Assert.Equal(8, bullet.bulletid);
 			Assert.Equal(new[] { 2, 3, 4, 5, 6, 7, 8 }, Find<gamemanager>("GameManager").WeaponPoolValues);
 			Assert.Equal((1, 1, 1), (Game.Count("movehelp"), Game.Count("shoothelp"), Game.Count("Bombhelp")));
@@ -229,7 +229,7 @@ public class ArenaTests
 			Assert.Equal(0, Game.Count("Enimy"));
 			g.Run("frames 62");
 			Assert.NotNull(Game.Player);
-			Assert.Equal(2, gamemanager.CurrentState);
+			Assert.Equal((int)GameState.RUNNING, gamemanager.CurrentState);
 			Assert.True((Game.Player.transform.position - gamemanager.PlayerLastPlace).magnitude < 0.01f);
 			Assert.True((gamemanager.PlayerLastPlace - place).magnitude < 0.5f, "back where it fell");
 			g.Run("frames 2");
@@ -291,19 +291,19 @@ public class ArenaTests
 		{
 			g.Run("frames 30");
 			g.Click("Pausebutton");
-			Assert.Equal((4, 0f), (gamemanager.CurrentState, Time.timeScale));
+			Assert.Equal(((int)GameState.PAUSE, 0f), (gamemanager.CurrentState, Time.timeScale));
 			Assert.Equal(0, Game.Count("Joystick"));
 			float t = Time.timeSinceLevelLoad;
 			g.Run("frames 30");
 			Assert.Equal(t, Time.timeSinceLevelLoad);
 			g.Click("resume");
-			Assert.Equal((2, 1f), (gamemanager.CurrentState, Time.timeScale));
+			Assert.Equal(((int)GameState.RUNNING, 1f), (gamemanager.CurrentState, Time.timeScale));
 			Assert.Equal(3, Game.Count("Joystick"));
 			g.Click("Pausebutton");
 			g.Click("restart");
 			Assert.Equal(1, Application.loadedLevel);
 			Assert.True(Time.timeSinceLevelLoad < 0.1f, "a new game");
-			Assert.Equal(2, gamemanager.CurrentState);
+			Assert.Equal((int)GameState.RUNNING, gamemanager.CurrentState);
 			g.Click("Pausebutton");
 			g.Click("Quitlevel");
 			Assert.Equal(0, Application.loadedLevel);
@@ -330,7 +330,7 @@ public class ArenaTests
 	{
 		using (var g = LastLife())
 		{
-			Assert.Equal(3, gamemanager.CurrentState);
+			Assert.Equal((int)GameState.OVER, gamemanager.CurrentState);
 			Assert.Equal((9, 9), (UNLCKMNGR.Coins, PlayerPrefs.GetInt("Player coins")));
 			Assert.Equal(5, PlayerPrefs.GetInt("PPG"));
 			Assert.Equal(250000, PlayerPrefs.GetInt("PHSR"));
@@ -350,7 +350,7 @@ public class ArenaTests
 		using (var g = LastLife())
 		{
 			g.Click("Respawn");
-			Assert.Equal((1, 2, 3), (Application.loadedLevel, gamemanager.CurrentState, gamemanager.Playerlife));
+			Assert.Equal((1, (int)GameState.RUNNING, 3), (Application.loadedLevel, gamemanager.CurrentState, gamemanager.Playerlife));
 		}
 		using (var g = LastLife())
 		{

@@ -163,10 +163,10 @@ public class RulesTests
 			return Tagged("BossEnemy").Single().name;
 		};
 		Assert.Equal("squareboss(Clone)", round());
-		gamemanager.CurrentState = 4;
+		gamemanager.CurrentState = (int)GameState.PAUSE;
 		Clear("BossEnemy");
 		g.Run("frames 3");
-		gamemanager.CurrentState = 2;
+		gamemanager.CurrentState = (int)GameState.RUNNING;
 		gamemanager.bomonexplotion = true;
 		g.Run("frames 3");
 		Assert.Empty(Tagged("Enimy"));
